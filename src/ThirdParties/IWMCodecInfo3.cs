@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace MonitoringCameras.ThirdParties
+{
+	/// <summary>
+	/// This interface does not derive from IWMCodecInfo, so the earlier methods are declared again
+	/// in vtable order.
+	/// </summary>
+	[ComImport, Guid("7e51f487-4d93-4f98-8ab4-27d0565adc51"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	interface IWMCodecInfo3
+	{
+		int GetCodecInfoCount([In] ref Guid guidType, out uint pcCodecs);
+		int GetCodecFormatCount([In] ref Guid guidType, [In] uint dwCodecIndex, out uint pcFormat);
+		int GetCodecFormat([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [Out] out IWMStreamConfig ppIStreamConfig);
+		/// <summary>
+		/// The string is marshalled in only, so a name written by the callee does not come back
+		/// through this parameter.
+		/// </summary>
+		int GetCodecName([In] ref Guid guidType, [In] uint dwCodecIndex, [MarshalAs(UnmanagedType.LPWStr), Out] string wszName, [In, Out] ref uint pcchName);
+		int GetCodecFormatDesc([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [Out] out IWMStreamConfig ppIStreamConfig, [MarshalAs(UnmanagedType.LPWStr), Out] string wszDesc, [In, Out] ref uint pcchName);
+		int GetCodecFormatProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
+		int GetCodecProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] uint pdwSize);
+		/// <summary>
+		/// Only this method returns its HRESULT as-is; the others throw on failure.
+		/// </summary>
+		[PreserveSig]
+		int SetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, [In] WMT_ATTR_DATATYPE Type, [In, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In] uint dwSize);
+		int GetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE Type, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint dwSize);
+	}
+}
