@@ -166,7 +166,6 @@ namespace MonitoringCameras.Controleur {
                     GetOptions().GetWebCamActives().Add(new Modele.WebCamStream(device));
                 }
 
-                if (GetOptions().GetWebCamActives().Count > 0) {
                     int a_iNbDevices = Convert.ToInt32(ReadSetting("WebamNbDevices"));
                     if (a_iNbDevices == 0 && GetOptions().GetWebCamActives().Count > 0) {
                         m_Options.GetWebCamCourantes().Add(GetOptions().GetWebCamActives()[0]);
@@ -272,7 +271,6 @@ namespace MonitoringCameras.Controleur {
                             }
                         }
                     }
-                }
             } catch (Exception a_Ex) {
                 MessageBox.Show("Error while trying to load camera(s)/webcam(s):\n" + a_Ex.ToString());
             }

@@ -632,7 +632,7 @@ namespace MonitoringCameras.Controleur
         private void SaveImage(DateTime now, BaseStream a_rBaseStream)
         {
             string filename = "" + a_rBaseStream.GetName() + "_" + now.Year + "-" + now.Month + "-" + now.Day + "_" + now.Hour + "h" + now.Minute + "m" + now.Second + "s_" + now.Millisecond;
-            string path = GestionnaireOptions.Instance.GetOptions().GetLocalPath() + "\\" + m_szCurrentSubFolderName + "\\" + filename;
+            string path = Path.Combine(GestionnaireOptions.Instance.GetOptions().GetLocalPath(), m_szCurrentSubFolderName, filename);
             string filenameFull = "" + filename + "." + a_rBaseStream.GetImageFormat();
 
             Log("LOCAL(" + a_rBaseStream.GetName() + "): Saving image:" + filenameFull);

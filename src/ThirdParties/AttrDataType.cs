@@ -1,3 +1,5 @@
+global using WMT_ATTR_DATATYPE = MonitoringCameras.ThirdParties.AttrDataType;
+
 namespace MonitoringCameras.ThirdParties
 {
 	/// <summary>

@@ -1,0 +1,75 @@
+using System;
+using ComponentFactory.Krypton.Toolkit;
+using MonitoringCameras.Modele;
+
+namespace MonitoringCameras.Vue
+{
+    /// <summary>
+    /// Creates a schedule entry, or edits the one it is given.
+    /// </summary>
+    public partial class frmScheduler : KryptonForm
+    {
+        private SchudulableObject m_SchudulableObject;
+
+        public frmScheduler()
+        {
+            InitializeComponent();
+            foreach (DayOfWeek l_Day in Enum.GetValues(typeof(DayOfWeek)))
+            {
+                cboWeekDay.Items.Add(l_Day.ToString());
+            }
+            foreach (Options.ModeAvertissement l_Mode in Enum.GetValues(typeof(Options.ModeAvertissement)))
+            {
+                cboMode.Items.Add(Options.GetModeAvertissementToString(l_Mode));
+            }
+            cboOccurence.SelectedIndex = 0;
+            cboWeekDay.SelectedItem = DateTime.Now.DayOfWeek.ToString();
+            cboMode.SelectedItem = Options.GetModeAvertissementToString(Options.ModeAvertissement.eLocal);
+            dtpStart.Value = DateTime.Now;
+            dtpEnd.Value = DateTime.Now.AddHours(1);
+        }
+
+        public frmScheduler(SchudulableObject a_SchudulableObject)
+            : this()
+        {
+            m_SchudulableObject = a_SchudulableObject;
+            cboOccurence.SelectedItem = a_SchudulableObject.GetOccurence();
+            if (a_SchudulableObject.GetWeekDay() != null && cboWeekDay.Items.Contains(a_SchudulableObject.GetWeekDay()))
+            {
+                cboWeekDay.SelectedItem = a_SchudulableObject.GetWeekDay();
+            }
+            dtpStart.Value = a_SchudulableObject.GetDateTimeStart();
+            dtpEnd.Value = a_SchudulableObject.GetDateTimeEnd();
+            cboMode.SelectedItem = Options.GetModeAvertissementToString(a_SchudulableObject.GetModeAvertissement());
+        }
+
+        public SchudulableObject GetSchudulableObject()
+        {
+            return m_SchudulableObject;
+        }
+
+        private void cboOccurence_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cboWeekDay.Enabled = (string)cboOccurence.SelectedItem == "Weekly";
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            DateTime l_Start = dtpStart.Value;
+            DateTime l_End = dtpEnd.Value;
+            string l_szOccurence = (string)cboOccurence.SelectedItem;
+            string l_szWeekDay = (string)cboWeekDay.SelectedItem;
+            Options.ModeAvertissement l_eMode = Options.GetModeAvertissementFromString((string)cboMode.SelectedItem);
+
+            if (m_SchudulableObject == null)
+            {
+                m_SchudulableObject = new SchudulableObject(l_Start, l_End, l_szOccurence, l_szWeekDay, l_eMode);
+            }
+            else
+            {
+                m_SchudulableObject.Set(l_Start, l_End, l_szOccurence, l_szWeekDay, l_eMode);
+            }
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+        }
+    }
+}
