@@ -483,7 +483,7 @@ namespace MonitoringCameras.Modele
             // reserve enough memory for the image
             BitmapData bitmapData1 = image.LockBits(
                 new Rectangle(0, 0, width, height),
-                ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb );
+                ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb );
 
             // gray scale it (into different buffer)
             PreprocessInputImage( bitmapData1, width, height, currentFrame );
