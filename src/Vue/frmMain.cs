@@ -124,6 +124,8 @@ namespace MonitoringCameras.Vue
         {
             frmOptions l_frmOptions = new frmOptions();
             l_frmOptions.ShowDialog(this);
+            // frmOptions disposes itself on Save and Reset; Mono then leaves its owner disabled.
+            this.Enabled = true;
             ActualiseCameras();
         }
 

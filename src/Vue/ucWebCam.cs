@@ -15,7 +15,6 @@ namespace MonitoringCameras.Vue
         public ucWebCam(BaseStream a_Stream)
         {
             m_Stream = a_Stream;
-            this.DoubleBuffered = true;
             this.BackColor = Color.Black;
             this.Size = new Size(320, 240);
             this.Margin = new Padding(4);
