@@ -35,13 +35,20 @@ namespace MonitoringCameras.Tests
                 GestionnaireSurveillance.Instance.SetStatutCourant(GestionnaireSurveillance.Statut.eInactif);
             }
             Registry.CurrentUser.DeleteSubKeyTree("Software\\MonitoringCameras", false);
+            Options l_Options = OublieOptions();
+            l_Options.SetLocalPath(Path.Combine(Dossier, Guid.NewGuid().ToString("N")));
+            Directory.CreateDirectory(l_Options.GetLocalPath());
+            GestionnaireSurveillance.Instance.SetLogList(new ListBox());
+            return l_Options;
+        }
+
+        /// <summary>What a new start has in memory before ChargeOptions.</summary>
+        public static Options OublieOptions()
+        {
             Options l_Options = GestionnaireOptions.Instance.GetOptions();
             l_Options.ResetOptionsToDefault();
             l_Options.GetWebCamCourantes().Clear();
             GestionnaireOptions.Instance.GetIPCamArray().Clear();
-            l_Options.SetLocalPath(Path.Combine(Dossier, Guid.NewGuid().ToString("N")));
-            Directory.CreateDirectory(l_Options.GetLocalPath());
-            GestionnaireSurveillance.Instance.SetLogList(new ListBox());
             return l_Options;
         }
 
@@ -104,6 +111,12 @@ namespace MonitoringCameras.Tests
         public static void ChargeOptions()
         {
             AvecReponses(RepondEssai, delegate { GestionnaireOptions.Instance.ChargeOptions(); });
+            // Mono writes a key at exit; CheckRegister reads the trial date back under another
+            // path ("...\\SecureMCITB\\"), which only finds it on disk.
+            using (RegistryKey l_Cle = Registry.CurrentUser.OpenSubKey("Software\\SecureMCITB"))
+            {
+                l_Cle.Flush();
+            }
         }
 
         public static T Controle<T>(Control a_Parent, string a_szNom) where T : Control
@@ -111,9 +124,18 @@ namespace MonitoringCameras.Tests
             return (T)a_Parent.Controls.Find(a_szNom, true)[0];
         }
 
+        /// <summary>Clicks a button, after bringing forward the tab that holds it.</summary>
         public static bool Clique(Control a_Parent, string a_szNom)
         {
-            Controle<Button>(a_Parent, a_szNom).PerformClick();
+            Button l_Bouton = Controle<Button>(a_Parent, a_szNom);
+            for (Control c = l_Bouton.Parent; c != null; c = c.Parent)
+            {
+                if (c is TabPage)
+                {
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+                }
+            }
+            l_Bouton.PerformClick();
             return true;
         }
 

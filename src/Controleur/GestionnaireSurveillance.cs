@@ -739,7 +739,7 @@ namespace MonitoringCameras.Controleur
                                 }
                                 else
                                 {
-                                    client.UseDefaultCredentials = true;
+                                    client.UseDefaultCredentials = Type.GetType("Mono.Runtime") == null; // Mono's SmtpClient has no default credentials
                                 }
 
                                 client.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
@@ -790,7 +790,7 @@ namespace MonitoringCameras.Controleur
                     {
                         MailMessage mail = new MailMessage(from, to, subject, message);
                         SmtpClient client = new SmtpClient(smtp);
-                        client.UseDefaultCredentials = true;
+                        client.UseDefaultCredentials = Type.GetType("Mono.Runtime") == null; // Mono's SmtpClient has no default credentials
                         // Sends synchronously on the notifying thread, so a slow SMTP server
                         // blocks motion processing until it answers.
                         client.Send(mail);

@@ -532,7 +532,7 @@ namespace MonitoringCameras.Vue
                 {
                     // Without authentication, the credentials of the current Windows user are
                     // offered to the server.
-                    smtpClient.UseDefaultCredentials = true;
+                    smtpClient.UseDefaultCredentials = Type.GetType("Mono.Runtime") == null; // Mono's SmtpClient has no default credentials
                 }
 
                 smtpClient.Send(message);
@@ -612,7 +612,7 @@ namespace MonitoringCameras.Vue
                 // The SMS test uses the default SMTP port and the current Windows user's
                 // credentials, not the e-mail settings.
                 SmtpClient smtpClient = new SmtpClient(szSMTP);
-                smtpClient.UseDefaultCredentials = true;
+                smtpClient.UseDefaultCredentials = Type.GetType("Mono.Runtime") == null; // Mono's SmtpClient has no default credentials
                 smtpClient.Send(message);
 
                 MessageBox.Show("Test have been sent to " + message.To.ToString());

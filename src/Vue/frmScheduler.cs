@@ -25,8 +25,10 @@ namespace MonitoringCameras.Vue
             cboOccurence.SelectedIndex = 0;
             cboWeekDay.SelectedItem = DateTime.Now.DayOfWeek.ToString();
             cboMode.SelectedItem = Options.GetModeAvertissementToString(Options.ModeAvertissement.eLocal);
-            dtpStart.Value = DateTime.Now;
-            dtpEnd.Value = DateTime.Now.AddHours(1);
+            DateTime l_Now = DateTime.Now;
+            l_Now = l_Now.AddTicks(-(l_Now.Ticks % TimeSpan.TicksPerSecond));
+            dtpStart.Value = l_Now;
+            dtpEnd.Value = l_Now.AddHours(1);
         }
 
         public frmScheduler(SchudulableObject a_SchudulableObject)
