@@ -167,7 +167,10 @@ namespace MonitoringCameras.ThirdParties
             }
         }
 
-        /// <summary>Writes the index and the final sizes, then closes the file.</summary>
+        /// <summary>
+        /// Writes the index and the final sizes, then closes the file. From a finalizer the file
+        /// may already be closed: it is then left as it is.
+        /// </summary>
         public void Dispose()
         {
             if (m_Writer == null)
@@ -176,28 +179,34 @@ namespace MonitoringCameras.ThirdParties
             }
             BinaryWriter w = m_Writer;
             m_Writer = null;
-            long moviEnd = w.BaseStream.Position;
-
-            w.Write(FourCC("idx1"));
-            w.Write(m_aFrameOffsets.Count * 16);
-            foreach (long offset in m_aFrameOffsets)
+            try
             {
-                w.Write(FourCC("00db"));
-                w.Write(AVIIF_KEYFRAME);
-                w.Write((int)offset);
-                w.Write(m_nStride * m_nHeight);
-            }
-            long end = w.BaseStream.Position;
+                long moviEnd = w.BaseStream.Position;
 
-            w.Seek((int)m_lRiffSizePos, SeekOrigin.Begin);
-            w.Write((int)(end - 8));
-            w.Seek((int)m_lTotalFramesPos, SeekOrigin.Begin);
-            w.Write(m_aFrameOffsets.Count);
-            w.Seek((int)m_lLengthPos, SeekOrigin.Begin);
-            w.Write(m_aFrameOffsets.Count);
-            w.Seek((int)m_lMoviSizePos, SeekOrigin.Begin);
-            w.Write((int)(moviEnd - m_lMoviSizePos - 4));
-            w.Close();
+                w.Write(FourCC("idx1"));
+                w.Write(m_aFrameOffsets.Count * 16);
+                foreach (long offset in m_aFrameOffsets)
+                {
+                    w.Write(FourCC("00db"));
+                    w.Write(AVIIF_KEYFRAME);
+                    w.Write((int)offset);
+                    w.Write(m_nStride * m_nHeight);
+                }
+                long end = w.BaseStream.Position;
+
+                w.Seek((int)m_lRiffSizePos, SeekOrigin.Begin);
+                w.Write((int)(end - 8));
+                w.Seek((int)m_lTotalFramesPos, SeekOrigin.Begin);
+                w.Write(m_aFrameOffsets.Count);
+                w.Seek((int)m_lLengthPos, SeekOrigin.Begin);
+                w.Write(m_aFrameOffsets.Count);
+                w.Seek((int)m_lMoviSizePos, SeekOrigin.Begin);
+                w.Write((int)(moviEnd - m_lMoviSizePos - 4));
+                w.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+            }
         }
 
         private static int FourCC(string a_sz)
