@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MonitoringCameras.Controleur;
+using MonitoringCameras.Modele;
+using MonitoringCameras.Vue;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+namespace MonitoringCameras.Tests
+{
+    /// <summary>
+    /// Runs the tests of a class by name. Each main window leaves its GestionnaireCedule thread
+    /// behind, and such a thread acts only while the scheduler is on: the scheduler test comes
+    /// first, before any other main window exists.
+    /// </summary>
+    public class OrdreAlphabetique : ITestCaseOrderer
+    {
+        public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> a_Tests) where T : ITestCase
+        {
+            return a_Tests.OrderBy(t => t.TestMethod.Method.Name);
+        }
+    }
+
+    [TestCaseOrderer("MonitoringCameras.Tests.OrdreAlphabetique", "MonitoringCameras.Tests")]
+    public class MainWindowTests
+    {
+        private readonly Options m_Options;
+
+        public MainWindowTests()
+        {
+            m_Options = Outils.Reinitialise();
+        }
+
+        [Fact]
+        public void ADailyWindowAroundNowStartsSurveillanceThroughTheMainWindow()
+        {
+            m_Options.SetStartDelay(0);
+            m_Options.SetSchedulerEnable(true);
+            m_Options.GetSchedulableObjects().Add(new SchudulableObject(DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2), "Daily", null, Options.ModeAvertissement.eLocal));
+            frmMain l_frm = new frmMain();
+            l_frm.Show();
+            try
+            {
+                Outils.Attend(() => GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eActif, 10);
+
+                Assert.Equal(GestionnaireSurveillance.Statut.eActif, GestionnaireSurveillance.Instance.GetStatutCourant());
+                Assert.True(GestionnaireSurveillance.Instance.GetHaveBeenScheduled());
+                Assert.False(Outils.Controle<Button>(l_frm, "btnStart").Enabled);
+            }
+            finally
+            {
+                m_Options.SetSchedulerEnable(false);
+                l_frm.Close();
+            }
+        }
+
+        [Fact]
+        public void TheProgramStartsBehindTheTrialShowsEachCameraAndRunsSurveillance()
+        {
+            JPEGStream l_Stream = new JPEGStream();
+            l_Stream.SetName("Garage");
+            l_Stream.VideoSource = "http://127.0.0.1:" + Outils.PortLibre() + "/snapshot.jpg";
+            m_Options.GetWebCamCourantes().Add(l_Stream);
+            GestionnaireOptions.Instance.SauvegardeOptions();
+            Outils.OublieOptions();
+
+            int l_nVues = -1;
+            GestionnaireSurveillance.Statut l_eApresStart = GestionnaireSurveillance.Statut.eInactif;
+            string l_szLogStart = null, l_szLogStop = null;
+            GestionnaireSurveillance.Statut l_eApresStop = GestionnaireSurveillance.Statut.eActif;
+            MethodInfo l_Main = typeof(Options).Assembly.GetType("MonitoringCameras.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+
+            Outils.AvecReponses(delegate (Form f)
+            {
+                if (f.Name != "frmMain")
+                {
+                    return Outils.RepondEssai(f);
+                }
+                l_nVues = Outils.Controle<FlowLayoutPanel>(f, "pnlCameras").Controls.OfType<ucWebCam>().Count();
+                ListBox l_Log = Outils.Controle<ListBox>(f, "lstLog");
+                Outils.Clique(f, "btnStart");
+                l_eApresStart = GestionnaireSurveillance.Instance.GetStatutCourant();
+                l_szLogStart = string.Join("\n", l_Log.Items.Cast<string>());
+                Outils.Clique(f, "btnStop");
+                l_eApresStop = GestionnaireSurveillance.Instance.GetStatutCourant();
+                l_szLogStop = string.Join("\n", l_Log.Items.Cast<string>());
+                f.Close();
+                return true;
+            }, () => l_Main.Invoke(null, new object[] { new string[0] }));
+
+            Assert.Equal(1, l_nVues);
+            Assert.Equal(GestionnaireSurveillance.Statut.eActif, l_eApresStart);
+            Assert.Contains("Activating", l_szLogStart);
+            Assert.Contains("Monitoring will start in", l_szLogStart);
+            Assert.Equal(GestionnaireSurveillance.Statut.eInactif, l_eApresStop);
+            Assert.Contains("Desactivating", l_szLogStop);
+        }
+    }
+}
