@@ -194,6 +194,13 @@ namespace MonitoringCameras.Tests
             Assert.Contains("Sound alarm have been de-activated", Log());
         }
 
+        [Fact]
+        public void AnAlarmFileThatCannotBePlayedRaisesNothing()
+        {
+            GestionnaireSon.Instance.Play(Path.Combine(Outils.Dossier, "missing.wav"), GestionnaireSon.SND_FILENAME | GestionnaireSon.SND_ASYNC | GestionnaireSon.SND_LOOP);
+            GestionnaireSon.Instance.StopPlay();
+        }
+
         public void Dispose()
         {
             Outils.Reinitialise();

@@ -121,6 +121,18 @@ namespace MonitoringCameras.Tests
             Assert.Equal("admin:secret", m_szIdentite);
         }
 
+        [Fact]
+        public void AFailedRequestIsTriedAgainUntilTheCameraAnswers()
+        {
+            JPEGStream l_Stream = new JPEGStream { VideoSource = m_szUrl + "snapshot.jpg" };
+            l_Stream.Start();
+            System.Threading.Thread.Sleep(1500);
+            Assert.Empty(l_Stream.GetImages());
+            Sert(AuthenticationSchemes.Anonymous);
+
+            Recoit(l_Stream, 160, 120);
+        }
+
         public void Dispose()
         {
             m_Listener.Close();

@@ -36,20 +36,24 @@ namespace MonitoringCameras.Tests
         }
 
         [Fact]
-        public void ADailyWindowAroundNowStartsSurveillanceThroughTheMainWindow()
+        public void ADailyWindowStartsSurveillanceThroughTheMainWindowAndStopsItOnceClosed()
         {
             m_Options.SetStartDelay(0);
             m_Options.SetSchedulerEnable(true);
-            m_Options.GetSchedulableObjects().Add(new SchudulableObject(DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2), "Daily", null, Options.ModeAvertissement.eLocal));
+            // Open at the poll that comes at once and at the next one, 30 s on; closed at the third.
+            m_Options.GetSchedulableObjects().Add(new SchudulableObject(DateTime.Now.AddMinutes(-1), DateTime.Now.AddSeconds(40), "Daily", null, Options.ModeAvertissement.eLocal));
             frmMain l_frm = new frmMain();
             l_frm.Show();
             try
             {
                 Outils.Attend(() => GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eActif, 10);
-
                 Assert.Equal(GestionnaireSurveillance.Statut.eActif, GestionnaireSurveillance.Instance.GetStatutCourant());
                 Assert.True(GestionnaireSurveillance.Instance.GetHaveBeenScheduled());
                 Assert.False(Outils.Controle<Button>(l_frm, "btnStart").Enabled);
+
+                Outils.Attend(() => GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eInactif, 75);
+                Assert.Equal(GestionnaireSurveillance.Statut.eInactif, GestionnaireSurveillance.Instance.GetStatutCourant());
+                Assert.True(Outils.Controle<Button>(l_frm, "btnStart").Enabled);
             }
             finally
             {

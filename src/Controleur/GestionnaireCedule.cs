@@ -45,7 +45,8 @@ namespace MonitoringCameras.Controleur
                             // count as outside the window.
                             if (DateTime.Now > l_Schedulable.GetDateTimeStart() && DateTime.Now < l_Schedulable.GetDateTimeEnd())
                             {
-                                GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
+                                if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
+                                    GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
                             }
                             else
                             {
@@ -58,7 +59,8 @@ namespace MonitoringCameras.Controleur
                             // than its end, one crossing midnight, never matches.
                             if (DateTime.Now.TimeOfDay > l_Schedulable.GetDateTimeStart().TimeOfDay && DateTime.Now.TimeOfDay < l_Schedulable.GetDateTimeEnd().TimeOfDay)
                             {
-                                GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
+                                if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
+                                    GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
                             }
                             else
                             {
@@ -71,7 +73,8 @@ namespace MonitoringCameras.Controleur
                             // regardless of culture.
                             if (l_Schedulable.GetWeekDay() == DateTime.Now.DayOfWeek.ToString() && DateTime.Now.TimeOfDay > l_Schedulable.GetDateTimeStart().TimeOfDay && DateTime.Now.TimeOfDay < l_Schedulable.GetDateTimeEnd().TimeOfDay)
                             {
-                                GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
+                                if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
+                                    GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
                             }
                             else
                             {
