@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -145,36 +144,17 @@ namespace MonitoringCameras.Tests
         [Fact]
         public void SnapshotsAreUploadedUnderTheirTemplateName()
         {
-            string l_szRacine = Path.Combine(Outils.Dossier, "ftp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(l_szRacine, "cams"));
-            int l_nPort = Outils.PortLibre();
-            Process l_Ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + l_nPort + " -w -d " + l_szRacine + " -u cam -P secret") { UseShellExecute = false, RedirectStandardError = true });
-            try
+            using (ServeurFtp l_Ftp = new ServeurFtp())
             {
-                Thread.Sleep(1000);
-                m_Options.SetLocalModeEnable(true);
-                m_Options.SetSaveLocalImageEnable(true);
-                m_Options.SetLocalSensibilite(0.01f);
-                m_Options.SetFTPModeEnable(true);
-                m_Options.SetFTPImagesModeEnable(true);
-                m_Options.SetFTPAdresse("127.0.0.1:" + l_nPort);
-                m_Options.SetFTPUser("cam");
-                m_Options.SetFTPPass("secret");
-                m_Options.SetFTPRemoteFolder("cams");
-                m_Options.SetFTPImagesReplaceFilenameEnable(true);
-                m_Options.SetFTPImageFilename("cam%CAM%_%DATE%.jpg");
+                l_Ftp.Configure(m_Options, "cam%CAM%_%DATE%.jpg");
 
                 Surveille(2);
                 DateTime l_Now = DateTime.Now;
-                string l_szNom = Path.Combine(l_szRacine, "cams", "cam1_" + l_Now.Year + "-" + l_Now.Month + "-" + l_Now.Day + ".jpg");
+                string l_szNom = Path.Combine(l_Ftp.Dossier, "cam1_" + l_Now.Year + "-" + l_Now.Month + "-" + l_Now.Day + ".jpg");
                 Outils.Attend(() => File.Exists(l_szNom) && Log().Contains("has been sent"), 10);
 
                 Assert.True(File.Exists(l_szNom));
                 Assert.Equal(64, System.Drawing.Image.FromFile(l_szNom).Width);
-            }
-            finally
-            {
-                l_Ftp.Kill();
             }
         }
 

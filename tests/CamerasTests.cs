@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 using MonitoringCameras.Controleur;
 using MonitoringCameras.Modele;
@@ -97,6 +100,34 @@ namespace MonitoringCameras.Tests
             Assert.Empty(m_Options.GetWebCamCourantes());
             Assert.Empty(GestionnaireOptions.Instance.GetIPCamArray());
             Assert.Equal(0, l_Grille.Rows.Count);
+            l_frm.Dispose();
+        }
+
+        [Fact]
+        public void OnceTheGridIsSortedMoreAndRemoveReachTheRowsCamera()
+        {
+            foreach (string l_szNom in new[] { "Garage", "Door" })
+            {
+                JPEGStream l_Stream = new JPEGStream();
+                l_Stream.SetName(l_szNom);
+                m_Options.GetWebCamCourantes().Add(l_Stream);
+                GestionnaireOptions.Instance.GetIPCamArray().Add(l_Stream);
+            }
+            frmOptions l_frm = new frmOptions();
+            l_frm.Show();
+            DataGridView l_Grille = Outils.Montre<DataGridView>(l_frm, "dataGridViewDevice");
+            l_Grille.Sort(l_Grille.Columns["colName"], ListSortDirection.Ascending);
+
+            string l_szTitre = null;
+            MethodInfo l_Clic = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Outils.AvecReponses(f => f.Name == "frmWebCamProp" && (l_szTitre = f.Text) != null && Outils.Clique(f, "btnOK"), () => l_Clic.Invoke(l_Grille, new object[] { new DataGridViewCellEventArgs(2, 0) }));
+            Assert.Equal("Door", l_szTitre);
+
+            List<string> l_aMessages = new List<string>();
+            l_Grille.CurrentCell = l_Grille.Rows[1].Cells[1];
+            Outils.AvecReponses(f => Outils.RepondMessage(f, "Yes", l_aMessages), () => Outils.Clique(l_frm, "btnRemoveIPCam"));
+            Assert.Equal("Do you want to remove Garage ?", Assert.Single(l_aMessages));
+            Assert.Equal("Door", Assert.Single(m_Options.GetWebCamCourantes()).GetName());
             l_frm.Dispose();
         }
     }

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
-using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using MonitoringCameras.Controleur;
 using MonitoringCameras.Modele;
@@ -63,6 +64,43 @@ namespace MonitoringCameras.Tests
         }
 
         [Fact]
+        public void EachCameraOfTheMainWindowUploadsUnderItsOwnNumber()
+        {
+            using (ServeurFtp l_Ftp = new ServeurFtp())
+            {
+                m_Options.SetStartDelay(0);
+                l_Ftp.Configure(m_Options, "cam%CAM%.jpg");
+                foreach (string l_szNom in new[] { "Garage", "Door" })
+                {
+                    JPEGStream l_Stream = new JPEGStream();
+                    l_Stream.SetName(l_szNom);
+                    l_Stream.VideoSource = "http://127.0.0.1:" + Outils.PortLibre() + "/snapshot.jpg";
+                    m_Options.GetWebCamCourantes().Add(l_Stream);
+                }
+                frmMain l_frm = new frmMain();
+                l_frm.Show();
+                try
+                {
+                    Outils.Clique(l_frm, "btnStart");
+                    foreach (BaseStream l_Stream in m_Options.GetWebCamCourantes())
+                    {
+                        // Uploads are 500 ms apart at least; the frames come from a thread, as a stream's do.
+                        Thread.Sleep(600);
+                        Thread l_Thread = new Thread(delegate () { for (int i = 0; i < 2; i++) l_Stream.AddImage(Outils.Image(64, 48, i * 32)); });
+                        l_Thread.Start();
+                        l_Thread.Join();
+                        Outils.Attend(() => Directory.GetFiles(l_Ftp.Dossier).Length == m_Options.GetWebCamCourantes().IndexOf(l_Stream) + 1, 10);
+                    }
+                }
+                finally
+                {
+                    l_frm.Close();
+                }
+                Assert.Equal(new[] { "cam1.jpg", "cam2.jpg" }, Directory.GetFiles(l_Ftp.Dossier).Select(Path.GetFileName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void TheProgramStartsBehindTheTrialShowsEachCameraAndRunsSurveillance()
         {
             JPEGStream l_Stream = new JPEGStream();
@@ -76,9 +114,8 @@ namespace MonitoringCameras.Tests
             GestionnaireSurveillance.Statut l_eApresStart = GestionnaireSurveillance.Statut.eInactif;
             string l_szLogStart = null, l_szLogStop = null;
             GestionnaireSurveillance.Statut l_eApresStop = GestionnaireSurveillance.Statut.eActif;
-            MethodInfo l_Main = typeof(Options).Assembly.GetType("MonitoringCameras.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
 
-            Outils.AvecReponses(delegate (Form f)
+            Outils.Demarre(delegate (Form f)
             {
                 if (f.Name != "frmMain")
                 {
@@ -94,7 +131,7 @@ namespace MonitoringCameras.Tests
                 l_szLogStop = string.Join("\n", l_Log.Items.Cast<string>());
                 f.Close();
                 return true;
-            }, () => l_Main.Invoke(null, new object[] { new string[0] }));
+            });
 
             Assert.Equal(1, l_nVues);
             Assert.Equal(GestionnaireSurveillance.Statut.eActif, l_eApresStart);

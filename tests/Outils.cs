@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -111,8 +113,23 @@ namespace MonitoringCameras.Tests
         public static void ChargeOptions()
         {
             AvecReponses(RepondEssai, delegate { GestionnaireOptions.Instance.ChargeOptions(); });
-            // Mono writes a key at exit; CheckRegister reads the trial date back under another
-            // path ("...\\SecureMCITB\\"), which only finds it on disk.
+            EcritCleEssai();
+        }
+
+        /// <summary>Runs Program.Main, its dialogs and its main window handed to a_Reponse.</summary>
+        public static void Demarre(Func<Form, bool> a_Reponse)
+        {
+            MethodInfo l_Main = typeof(Options).Assembly.GetType("MonitoringCameras.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            AvecReponses(a_Reponse, () => l_Main.Invoke(null, new object[] { new string[0] }));
+            EcritCleEssai();
+        }
+
+        /// <summary>
+        /// Mono writes a key at exit; CheckRegister reads the trial date back under another path
+        /// ("...\\SecureMCITB\\"), which only finds it on disk. Each start in a test writes it there.
+        /// </summary>
+        private static void EcritCleEssai()
+        {
             using (RegistryKey l_Cle = Registry.CurrentUser.OpenSubKey("Software\\SecureMCITB"))
             {
                 l_Cle.Flush();
@@ -127,16 +144,22 @@ namespace MonitoringCameras.Tests
         /// <summary>Clicks a button, after bringing forward the tab that holds it.</summary>
         public static bool Clique(Control a_Parent, string a_szNom)
         {
-            Button l_Bouton = Controle<Button>(a_Parent, a_szNom);
-            for (Control c = l_Bouton.Parent; c != null; c = c.Parent)
+            Montre<Button>(a_Parent, a_szNom).PerformClick();
+            return true;
+        }
+
+        /// <summary>A control, with the tab that holds it brought forward (Mono binds a grid once shown).</summary>
+        public static T Montre<T>(Control a_Parent, string a_szNom) where T : Control
+        {
+            T l_Control = Controle<T>(a_Parent, a_szNom);
+            for (Control c = l_Control.Parent; c != null; c = c.Parent)
             {
                 if (c is TabPage)
                 {
                     ((TabControl)c.Parent).SelectedTab = (TabPage)c;
                 }
             }
-            l_Bouton.PerformClick();
-            return true;
+            return l_Control;
         }
 
         /// <summary>Clicks the message box button whose text holds a_szTexte (Yes, OK...).</summary>
@@ -288,6 +311,44 @@ namespace MonitoringCameras.Tests
         public void Dispose()
         {
             m_Listener.Stop();
+        }
+    }
+
+    /// <summary>
+    /// A local FTP server (pyftpdlib) with user cam; what reaches its folder "cams" lands in Dossier.
+    /// </summary>
+    sealed class ServeurFtp : IDisposable
+    {
+        private readonly Process m_Process;
+        private readonly int m_nPort = Outils.PortLibre();
+        public readonly string Dossier = Path.Combine(Outils.Dossier, "ftp-" + Guid.NewGuid().ToString("N"), "cams");
+
+        public ServeurFtp()
+        {
+            Directory.CreateDirectory(Dossier);
+            m_Process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + m_nPort + " -w -d " + Path.GetDirectoryName(Dossier) + " -u cam -P secret") { UseShellExecute = false, RedirectStandardError = true });
+            Thread.Sleep(1000);
+        }
+
+        /// <summary>Motion saves a snapshot, uploaded here under the name template a_szModele.</summary>
+        public void Configure(Options a_Options, string a_szModele)
+        {
+            a_Options.SetLocalModeEnable(true);
+            a_Options.SetSaveLocalImageEnable(true);
+            a_Options.SetLocalSensibilite(0.01f);
+            a_Options.SetFTPImagesModeEnable(true);
+            a_Options.SetFTPImagesReplaceFilenameEnable(true);
+            a_Options.SetFTPImageFilename(a_szModele);
+            a_Options.SetFTPModeEnable(true);
+            a_Options.SetFTPAdresse("127.0.0.1:" + m_nPort);
+            a_Options.SetFTPUser("cam");
+            a_Options.SetFTPPass("secret");
+            a_Options.SetFTPRemoteFolder("cams");
+        }
+
+        public void Dispose()
+        {
+            m_Process.Kill();
         }
     }
 }

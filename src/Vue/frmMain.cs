@@ -90,6 +90,7 @@ namespace MonitoringCameras.Vue
 
             foreach (BaseStream l_Stream in l_aCourantes)
             {
+                l_Stream.SetWebCamID(l_aCourantes.IndexOf(l_Stream) + 1);
                 if (!l_aAffichees.Contains(l_Stream))
                 {
                     ucWebCam l_uc = new ucWebCam(l_Stream);

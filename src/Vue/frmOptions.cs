@@ -758,7 +758,7 @@ namespace MonitoringCameras.Vue
             if (e.ColumnIndex == 2)
             {
                 DataTable dataTable = (DataTable)dataGridViewDevice.DataSource;
-                BaseStreamProp l_streamprop = ((BaseStreamProp)dataTable.Rows[e.RowIndex][2]);
+                BaseStreamProp l_streamprop = ((BaseStreamProp)((DataRowView)dataGridViewDevice.Rows[e.RowIndex].DataBoundItem)[2]);
                 frmWebCamProp l_frm = new frmWebCamProp(l_streamprop);
                 l_frm.ShowDialog();
             }
@@ -852,7 +852,7 @@ namespace MonitoringCameras.Vue
                 DataGridViewSelectedCellCollection l_platformlist = dataGridViewDevice.SelectedCells;
                 foreach (DataGridViewCell row in l_platformlist)
                 {
-                    BaseStreamProp l_streamprop = ((BaseStreamProp)dataTable.Rows[row.RowIndex][2]);
+                    BaseStreamProp l_streamprop = ((BaseStreamProp)((DataRowView)row.OwningRow.DataBoundItem)[2]);
                     if (row.RowIndex != l_previousindex)
                     {
                         // Local webcams cannot be removed here; only streams whose type is not
