@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using MonitoringCameras.Controleur;
@@ -34,7 +35,7 @@ namespace MonitoringCameras.Tests
             Outils.Controle<CheckBox>(l_frm, "chkEmail").Checked = true;
             Outils.Controle<TextBox>(l_frm, "txtEmailAdress").Text = "owner@example.org";
             Outils.Controle<TextBox>(l_frm, "txtPort").Text = "2525";
-            Outils.Controle<TextBox>(l_frm, "txtFTPAdress").Text = "127.0.0.1:2121";
+            Outils.Controle<TextBox>(l_frm, "txtFTPPort").Text = "2121";
             Outils.Controle<ComboBox>(l_frm, "cboSMSProviders").Text = "vtext.com";
             Outils.Controle<NumericUpDown>(l_frm, "numSoundPlayTime").Value = 7;
             Outils.Controle<CheckBox>(l_frm, "chkScheduler").Checked = true;
@@ -51,7 +52,7 @@ namespace MonitoringCameras.Tests
             Assert.True(m_Options.IsEmailModeEnable());
             Assert.Equal("owner@example.org", m_Options.GetEmailAdresse());
             Assert.Equal(2525, m_Options.GetEmailPort());
-            Assert.Equal("127.0.0.1:2121", m_Options.GetFTPAdresse());
+            Assert.Equal("2121", m_Options.GetFTPPort());
             Assert.Equal("vtext.com", m_Options.GetSMSProvider());
             Assert.Equal(7.0, m_Options.GetSoundPlayTime());
             Assert.True(m_Options.IsSchedulerEnable());
@@ -99,6 +100,27 @@ namespace MonitoringCameras.Tests
                 Assert.Equal("You should received an email soon!", Assert.Single(l_aMessages));
                 Assert.Equal("owner@example.org", Assert.Single(l_Serveur.Destinataires));
                 Assert.Contains("Subject: Monitoring Cameras Test", Assert.Single(l_Serveur.Messages));
+                l_frm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TestFtpWritesTestTxtToTheServerAndPortTyped()
+        {
+            using (ServeurFtp l_Serveur = new ServeurFtp())
+            {
+                frmOptions l_frm = Ouvre();
+                Outils.Controle<TextBox>(l_frm, "txtFTPAdress").Text = "127.0.0.1";
+                Outils.Controle<TextBox>(l_frm, "txtFTPPort").Text = l_Serveur.Port.ToString();
+                Outils.Controle<TextBox>(l_frm, "txtFTPUser").Text = "cam";
+                Outils.Controle<TextBox>(l_frm, "txtFTPPass").Text = "secret";
+                Outils.Controle<TextBox>(l_frm, "txtFTPRemoteFolder").Text = "cams";
+                List<string> l_aMessages = new List<string>();
+
+                Outils.AvecReponses(f => Outils.RepondMessage(f, "OK", l_aMessages), () => Outils.Clique(l_frm, "btnTestFTP"));
+
+                Assert.Equal("FTP test work suceed!", Assert.Single(l_aMessages));
+                Assert.Equal("Test MonitoringCameras", File.ReadAllText(Path.Combine(l_Serveur.Dossier, "test.txt")));
                 l_frm.Dispose();
             }
         }

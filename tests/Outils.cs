@@ -320,13 +320,13 @@ namespace MonitoringCameras.Tests
     sealed class ServeurFtp : IDisposable
     {
         private readonly Process m_Process;
-        private readonly int m_nPort = Outils.PortLibre();
+        public readonly int Port = Outils.PortLibre();
         public readonly string Dossier = Path.Combine(Outils.Dossier, "ftp-" + Guid.NewGuid().ToString("N"), "cams");
 
         public ServeurFtp()
         {
             Directory.CreateDirectory(Dossier);
-            m_Process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + m_nPort + " -w -d " + Path.GetDirectoryName(Dossier) + " -u cam -P secret") { UseShellExecute = false, RedirectStandardError = true });
+            m_Process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + Port + " -w -d " + Path.GetDirectoryName(Dossier) + " -u cam -P secret") { UseShellExecute = false, RedirectStandardError = true });
             Thread.Sleep(1000);
         }
 
@@ -340,7 +340,8 @@ namespace MonitoringCameras.Tests
             a_Options.SetFTPImagesReplaceFilenameEnable(true);
             a_Options.SetFTPImageFilename(a_szModele);
             a_Options.SetFTPModeEnable(true);
-            a_Options.SetFTPAdresse("127.0.0.1:" + m_nPort);
+            a_Options.SetFTPAdresse("127.0.0.1");
+            a_Options.SetFTPPort(Port.ToString());
             a_Options.SetFTPUser("cam");
             a_Options.SetFTPPass("secret");
             a_Options.SetFTPRemoteFolder("cams");

@@ -150,7 +150,7 @@ namespace MonitoringCameras.Controleur
                 string filename = a_szFileName.Replace("#", "-");
 
                 // Create an FTP Request
-                FtpWebRequest request = (FtpWebRequest)FtpWebRequest.Create(new Uri("ftp://" + GestionnaireOptions.Instance.GetOptions().GetFTPAdresse() + "/" + GestionnaireOptions.Instance.GetOptions().GetFTPRemoteFolder() + "/" + filename));
+                FtpWebRequest request = (FtpWebRequest)FtpWebRequest.Create(new Uri("ftp://" + GestionnaireOptions.Instance.GetOptions().GetFTPAdresse() + ":" + GestionnaireOptions.Instance.GetOptions().GetFTPPort() + "/" + GestionnaireOptions.Instance.GetOptions().GetFTPRemoteFolder() + "/" + filename));
                 request.Credentials = new NetworkCredential(GestionnaireOptions.Instance.GetOptions().GetFTPUser(), GestionnaireOptions.Instance.GetOptions().GetFTPPass());
                 request.KeepAlive = true;
                 // All uploads share one named connection group limited to one connection, so they

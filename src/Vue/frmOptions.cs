@@ -560,8 +560,7 @@ namespace MonitoringCameras.Vue
      
             // The URL joins host, folder and file with slashes; an empty folder gives a double
             // slash before the file name.
-            l_ftpRequest = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + this.txtFTPAdress.Text + "/" + this.txtFTPRemoteFolder.Text + "/" + l_szFilename));
-            // The port box is not used, so the test always goes to the scheme's default port.
+            l_ftpRequest = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + this.txtFTPAdress.Text + ":" + this.txtFTPPort.Text + "/" + this.txtFTPRemoteFolder.Text + "/" + l_szFilename));
             l_ftpRequest.Credentials = new NetworkCredential(this.txtFTPUser.Text, this.txtFTPPass.Text);
 
             l_ftpRequest.KeepAlive = false;
