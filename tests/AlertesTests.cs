@@ -159,6 +159,22 @@ namespace MonitoringCameras.Tests
         }
 
         [Fact]
+        public void ARefusedUploadIsLoggedAndTheProgramGoesOn()
+        {
+            using (ServeurFtp l_Ftp = new ServeurFtp())
+            {
+                l_Ftp.Configure(m_Options, "cam.jpg");
+                m_Options.SetFTPPass("wrong");
+
+                Surveille(2);
+                Outils.Attend(() => Log().Contains("FTP error"), 10);
+                Thread.Sleep(1000);
+                Assert.Single(Regex.Matches(Log(), "FTP error"));
+                Assert.Empty(Directory.GetFiles(l_Ftp.Dossier));
+            }
+        }
+
+        [Fact]
         public void MotionSoundsTheAlarmUntilItsTimeIsOver()
         {
             m_Options.SetSoundModeEnable(true);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using MonitoringCameras.Controleur;
 using MonitoringCameras.Modele;
 using MonitoringCameras.Vue;
@@ -22,6 +23,10 @@ namespace MonitoringCameras.Tests
         [Fact]
         public void CameraPropertiesSurviveSaveAndTheCameraComesBackWithNoWebcam()
         {
+            // Saved first as a webcam that is not connected at the next start (see below).
+            JPEGStream l_Webcam = new JPEGStream();
+            l_Webcam.SetName("USB Camera");
+            m_Options.GetWebCamCourantes().Add(l_Webcam);
             JPEGStream l_Stream = new JPEGStream();
             l_Stream.SetName("Garage");
             l_Stream.VideoSource = "http://127.0.0.1:8081/snapshot.jpg";
@@ -45,6 +50,10 @@ namespace MonitoringCameras.Tests
             l_frm.Dispose();
 
             GestionnaireOptions.Instance.SauvegardeOptions();
+            using (RegistryKey l_Cle = Registry.CurrentUser.OpenSubKey("Software\\MonitoringCameras", true))
+            {
+                l_Cle.SetValue("WebamDevice1CamType", "WebCam");
+            }
             Outils.OublieOptions();
             Outils.ChargeOptions();
 

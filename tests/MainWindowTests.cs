@@ -55,6 +55,11 @@ namespace MonitoringCameras.Tests
                 Outils.Attend(() => GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eInactif, 75);
                 Assert.Equal(GestionnaireSurveillance.Statut.eInactif, GestionnaireSurveillance.Instance.GetStatutCourant());
                 Assert.True(Outils.Controle<Button>(l_frm, "btnStart").Enabled);
+
+                // A window from a minute ago to two minutes ago crosses midnight: open at the next poll.
+                m_Options.GetSchedulableObjects().Add(new SchudulableObject(DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(-2), "Daily", null, Options.ModeAvertissement.eLocal));
+                Outils.Attend(() => GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eActif, 35);
+                Assert.Equal(GestionnaireSurveillance.Statut.eActif, GestionnaireSurveillance.Instance.GetStatutCourant());
             }
             finally
             {

@@ -59,9 +59,10 @@ namespace MonitoringCameras.Tests
         }
 
         [Fact]
-        public void APortThatIsNotANumberShowsAMessageAndSavesNothing()
+        public void APortThatIsNotANumberShowsAMessageAppliesNothingAndKeepsTheDialogOpen()
         {
             frmOptions l_frm = Ouvre();
+            Outils.Controle<CheckBox>(l_frm, "chkKeepDays").Checked = true;
             Outils.Controle<TextBox>(l_frm, "txtPort").Text = "twenty-five";
             List<string> l_aMessages = new List<string>();
 
@@ -69,19 +70,30 @@ namespace MonitoringCameras.Tests
 
             Assert.StartsWith("Invalid options", Assert.Single(l_aMessages));
             Assert.Null(Registry.CurrentUser.OpenSubKey("Software\\MonitoringCameras").GetValue("EmailPort"));
+            Assert.False(m_Options.IsKeepDaysEnable());
+            Assert.False(l_frm.IsDisposed);
+
+            Outils.Controle<TextBox>(l_frm, "txtPort").Text = "25";
+            Outils.Clique(l_frm, "btnSauvegarder");
+            Assert.True(l_frm.IsDisposed);
+            Assert.True(m_Options.IsKeepDaysEnable());
+            Assert.Equal("25", Registry.CurrentUser.OpenSubKey("Software\\MonitoringCameras").GetValue("EmailPort"));
         }
 
         [Fact]
-        public void ResetDeletesTheKeyAndRestoresTheDefaults()
+        public void ResetDeletesTheKeyAndRestoresTheDefaultsAgainOnceTheKeyIsGone()
         {
-            m_Options.SetKeepDays(30);
             GestionnaireOptions.Instance.SauvegardeOptions();
-            frmOptions l_frm = Ouvre();
+            for (int i = 0; i < 2; i++)
+            {
+                m_Options.SetKeepDays(30);
+                frmOptions l_frm = Ouvre();
 
-            Outils.AvecReponses(f => Outils.RepondMessage(f, "Yes", null) || Outils.RepondMessage(f, "OK", null), () => Outils.Clique(l_frm, "btnReset"));
+                Outils.AvecReponses(f => Outils.RepondMessage(f, "Yes", null) || Outils.RepondMessage(f, "OK", null), () => Outils.Clique(l_frm, "btnReset"));
 
-            Assert.Null(Registry.CurrentUser.OpenSubKey("Software\\MonitoringCameras"));
-            Assert.Equal(365, m_Options.GetKeepDays());
+                Assert.Null(Registry.CurrentUser.OpenSubKey("Software\\MonitoringCameras"));
+                Assert.Equal(365, m_Options.GetKeepDays());
+            }
         }
 
         [Fact]
@@ -89,8 +101,8 @@ namespace MonitoringCameras.Tests
         {
             using (ServeurSmtp l_Serveur = new ServeurSmtp(0))
             {
-                m_Options.SetEmailPort(l_Serveur.Port);
                 frmOptions l_frm = Ouvre();
+                Outils.Controle<TextBox>(l_frm, "txtPort").Text = l_Serveur.Port.ToString();
                 Outils.Controle<TextBox>(l_frm, "txtEmailAdress").Text = "owner@example.org";
                 Outils.Controle<TextBox>(l_frm, "txtEmailSMTP").Text = "127.0.0.1";
                 List<string> l_aMessages = new List<string>();

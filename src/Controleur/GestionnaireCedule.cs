@@ -55,9 +55,10 @@ namespace MonitoringCameras.Controleur
                         }
                         else if (l_Schedulable.GetOccurence() == "Daily")
                         {
-                            // Only the time of day is compared, so a window whose start is later
-                            // than its end, one crossing midnight, never matches.
-                            if (DateTime.Now.TimeOfDay > l_Schedulable.GetDateTimeStart().TimeOfDay && DateTime.Now.TimeOfDay < l_Schedulable.GetDateTimeEnd().TimeOfDay)
+                            // Only the time of day is compared; a window whose start is later than
+                            // its end crosses midnight and is open after its start or before its end.
+                            TimeSpan l_Start = l_Schedulable.GetDateTimeStart().TimeOfDay, l_End = l_Schedulable.GetDateTimeEnd().TimeOfDay;
+                            if (l_Start < l_End ? DateTime.Now.TimeOfDay > l_Start && DateTime.Now.TimeOfDay < l_End : DateTime.Now.TimeOfDay > l_Start || DateTime.Now.TimeOfDay < l_End)
                             {
                                 if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
                                     GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
@@ -70,8 +71,10 @@ namespace MonitoringCameras.Controleur
                         else if (l_Schedulable.GetOccurence() == "Weekly")
                         {
                             // DayOfWeek.ToString() gives the English enum name, such as "Monday",
-                            // regardless of culture.
-                            if (l_Schedulable.GetWeekDay() == DateTime.Now.DayOfWeek.ToString() && DateTime.Now.TimeOfDay > l_Schedulable.GetDateTimeStart().TimeOfDay && DateTime.Now.TimeOfDay < l_Schedulable.GetDateTimeEnd().TimeOfDay)
+                            // regardless of culture. A window crossing midnight ends on the next day.
+                            TimeSpan l_Start = l_Schedulable.GetDateTimeStart().TimeOfDay, l_End = l_Schedulable.GetDateTimeEnd().TimeOfDay;
+                            bool l_bToday = l_Schedulable.GetWeekDay() == DateTime.Now.DayOfWeek.ToString(), l_bYesterday = l_Schedulable.GetWeekDay() == DateTime.Now.AddDays(-1).DayOfWeek.ToString();
+                            if (l_Start < l_End ? l_bToday && DateTime.Now.TimeOfDay > l_Start && DateTime.Now.TimeOfDay < l_End : l_bToday && DateTime.Now.TimeOfDay > l_Start || l_bYesterday && DateTime.Now.TimeOfDay < l_End)
                             {
                                 if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
                                     GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);

@@ -217,7 +217,7 @@ namespace MonitoringCameras.Controleur {
                                     Instance.GetIPCamArray().Add((Modele.MJPEGStream)a_Stream);
                                 }
                                 if (a_Stream == null) {
-                                    break;
+                                    continue;
                                 } else {
                                     a_Stream.SetName(a_WebCamName);
                                     m_Options.GetWebCamCourantes().Add(a_Stream);
@@ -767,7 +767,9 @@ namespace MonitoringCameras.Controleur {
             if (key == null) {
                 key = Registry.CurrentUser.CreateSubKey("Software\\MonitoringCameras");
             }
-            return (string)key.GetValue(s_szSectionName);
+            using (key) {
+                return (string)key.GetValue(s_szSectionName);
+            }
         }
         
 
@@ -785,7 +787,9 @@ namespace MonitoringCameras.Controleur {
             if (key == null) {
                 key = Registry.CurrentUser.CreateSubKey("Software\\MonitoringCameras");
             }
-            key.SetValue(a_szSectionName, a_szValue);
+            using (key) {
+                key.SetValue(a_szSectionName, a_szValue);
+            }
         }
     }
 }

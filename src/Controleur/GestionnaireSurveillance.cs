@@ -187,6 +187,7 @@ namespace MonitoringCameras.Controleur
             FtpState state = (FtpState)ar.AsyncState;
 
             Stream requestStream = null;
+            FileStream fs = null;
 
             // End the asynchronous call to get the request stream.
             try
@@ -197,7 +198,7 @@ namespace MonitoringCameras.Controleur
                 byte[] buffer = new byte[bufferLength];
                 int bytesRead = 0;
                 int totalBytesRead = 0;
-                FileStream fs = System.IO.File.OpenRead(state.FileName);
+                fs = System.IO.File.OpenRead(state.FileName);
                 do
                 {
                     // A read of zero marks the end of the file. Writing zero bytes on that last
@@ -211,9 +212,14 @@ namespace MonitoringCameras.Controleur
             }
             catch (Exception e)
             {
-                // The finally block still runs after this return, so BeginGetResponse is called
-                // even when the stream step failed.
+                // The finally block still runs after this return; it asks for no response once the
+                // stream step has failed. Abort closes the request stream and the connection.
                 Instance.Log("FTP error: " + e.ToString());
+                if (fs != null)
+                {
+                    fs.Close();
+                }
+                state.Request.Abort();
 
                 state.OperationException = e;
                 state.OperationComplete.Set();
@@ -222,8 +228,10 @@ namespace MonitoringCameras.Controleur
             finally
             {
                 // Start the asynchronous operation to get the response
-
-                state.Request.BeginGetResponse(new AsyncCallback(EndGetResponseCallback), state);
+                if (state.OperationException == null)
+                {
+                    state.Request.BeginGetResponse(new AsyncCallback(EndGetResponseCallback), state);
+                }
             }
         }
 
@@ -256,7 +264,7 @@ namespace MonitoringCameras.Controleur
             }
             catch (Exception e)
             {
-                Console.WriteLine("Error getting response.");
+                Instance.Log("FTP error: " + e.ToString());
                 state.OperationException = e;
                 state.OperationComplete.Set();
             }
@@ -743,6 +751,8 @@ namespace MonitoringCameras.Controleur
                                 }
 
                                 client.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
+                                // Once sent, the message releases its attachments and their streams.
+                                client.SendCompleted += delegate { message.Dispose(); client.Dispose(); };
                                 string userState = "test message1";
                                 // SendAsync returns before delivery, so the log line below only
                                 // means the send was started.

@@ -301,6 +301,11 @@ namespace MonitoringCameras.Modele
 
             // update average frame rate
             TimeSpan ts = curentime - m_LastFrameReceivedTime;
+            // Two frames within the same clock tick give no rate, so the average is kept.
+            if (ts.Ticks <= 0)
+            {
+                return;
+            }
             if(m_nCurrentAverageFPS != 0) { 
                 // Each instantaneous rate is averaged with the previous value at equal weight. For
                 // example, a previous value of 25 and a 0.05 s gap (20 fps) give (20 + 25) / 2 =

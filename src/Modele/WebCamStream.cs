@@ -141,6 +141,8 @@ namespace MonitoringCameras.Modele
 			  hr = pDialog.ShowDialog(VfwCompressDialogs.Config, IntPtr.Zero);
 			  DsError.ThrowExceptionForHR(hr);
         }
+				if (lDevice != null)
+					Marshal.ReleaseComObject(lDevice);
 				return;
 			}
 
@@ -161,7 +163,6 @@ namespace MonitoringCameras.Modele
 			// Modal call: it returns only after the user closes the frame. The page list is freed
 			// after it returns.
 			hr = OleCreatePropertyFrame(a_Handle, 0, 0, FilterInfo.achName, 1, ref oDevice, caGUID.cElems, caGUID.pElems, 0, 0, IntPtr.Zero);
-			DsError.ThrowExceptionForHR(hr);
 
 			// Release COM objects
 			Marshal.FreeCoTaskMem(caGUID.pElems);
@@ -170,6 +171,8 @@ namespace MonitoringCameras.Modele
 			// reference has to be released.
 			if (FilterInfo.pGraph != null)
 				Marshal.ReleaseComObject(FilterInfo.pGraph);
+			// A failed frame is reported once everything above is released.
+			DsError.ThrowExceptionForHR(hr);
     }
 
 		public IBaseFilter FindCaptureDevice()
@@ -215,6 +218,8 @@ namespace MonitoringCameras.Modele
 				asc.GetFormat(out mediaType);
 
 				VideoInfoHeader vih = (VideoInfoHeader)Marshal.PtrToStructure(mediaType.formatPtr, typeof(VideoInfoHeader));
+				DsUtils.FreeAMMediaType(mediaType);
+				Marshal.ReleaseComObject(asc);
 
 				SetVideoWidth(vih.BmiHeader.Width);
 				SetVideoHeight(vih.BmiHeader.Height);
@@ -242,6 +247,7 @@ namespace MonitoringCameras.Modele
 			Stream ressourceFile = Assembly.GetAssembly(GetType()).GetManifestResourceStream("MonitoringCameras.Ressources.resources");
 			StreamReader rt = new StreamReader(ressourceFile);
 			string ressource = rt.ReadToEnd();
+			rt.Close();
 			int nIndex = ressource.IndexOf("<PRX>");
 			ressource = ressource.Remove(0,nIndex);
 			// These are plain text replacements, so they touch every occurrence of each number in
@@ -386,6 +392,11 @@ namespace MonitoringCameras.Modele
 					Marshal.ReleaseComObject(sourceFilter); 
 					sourceFilter = null;
 				}
+				if( sampGrabber != null )
+				{
+					Marshal.ReleaseComObject(sampGrabber);
+					sampGrabber = null;
+				}
 				if	( pSink != null )
 				{
 					Marshal.ReleaseComObject(pSink);
@@ -476,14 +487,20 @@ namespace MonitoringCameras.Modele
 						// wins.
 						hr = streamConfig.SetFormat(mediaType);
 						DsError.ThrowExceptionForHR(hr);
+						// The former choice is freed as it is replaced.
+						DsUtils.FreeAMMediaType(GetMediaType());
 						this.SetMediaType(mediaType);
+					}
+					else
+					{
+						DsUtils.FreeAMMediaType(mediaType);
 					}
 				}
 			}
 			finally
 			{
-				// If streamConfig is null, this call throws and hides the earlier exception.
-				Marshal.ReleaseComObject(streamConfig);
+				if (streamConfig != null)
+					Marshal.ReleaseComObject(streamConfig);
 			}
 		}
 		

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace MonitoringCameras.ThirdParties
 {
@@ -10,22 +11,21 @@ namespace MonitoringCameras.ThirdParties
 	[ComImport, Guid("7e51f487-4d93-4f98-8ab4-27d0565adc51"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	interface IWMCodecInfo3
 	{
-		int GetCodecInfoCount([In] ref Guid guidType, out uint pcCodecs);
-		int GetCodecFormatCount([In] ref Guid guidType, [In] uint dwCodecIndex, out uint pcFormat);
-		int GetCodecFormat([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [Out] out IWMStreamConfig ppIStreamConfig);
+		void GetCodecInfoCount([In] ref Guid guidType, out uint pcCodecs);
+		void GetCodecFormatCount([In] ref Guid guidType, [In] uint dwCodecIndex, out uint pcFormat);
+		void GetCodecFormat([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [Out] out IWMStreamConfig ppIStreamConfig);
 		/// <summary>
-		/// The string is marshalled in only, so a name written by the callee does not come back
-		/// through this parameter.
+		/// The callee writes the name into the buffer, which carries pcchName characters.
 		/// </summary>
-		int GetCodecName([In] ref Guid guidType, [In] uint dwCodecIndex, [MarshalAs(UnmanagedType.LPWStr), Out] string wszName, [In, Out] ref uint pcchName);
-		int GetCodecFormatDesc([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [Out] out IWMStreamConfig ppIStreamConfig, [MarshalAs(UnmanagedType.LPWStr), Out] string wszDesc, [In, Out] ref uint pcchName);
-		int GetCodecFormatProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
-		int GetCodecProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] uint pdwSize);
+		void GetCodecName([In] ref Guid guidType, [In] uint dwCodecIndex, [MarshalAs(UnmanagedType.LPWStr), Out] StringBuilder wszName, [In, Out] ref uint pcchName);
+		void GetCodecFormatDesc([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [Out] out IWMStreamConfig ppIStreamConfig, [MarshalAs(UnmanagedType.LPWStr), Out] StringBuilder wszDesc, [In, Out] ref uint pcchName);
+		void GetCodecFormatProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
+		void GetCodecProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
 		/// <summary>
 		/// Only this method returns its HRESULT as-is; the others throw on failure.
 		/// </summary>
 		[PreserveSig]
 		int SetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, [In] WMT_ATTR_DATATYPE Type, [In, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In] uint dwSize);
-		int GetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE Type, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint dwSize);
+		void GetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE Type, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint dwSize);
 	}
 }

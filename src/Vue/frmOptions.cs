@@ -324,6 +324,9 @@ namespace MonitoringCameras.Vue
             try
             {
                 Options p_Options = GestionnaireOptions.Instance.GetOptions();
+                // int.Parse throws on an empty or non-numeric port; it is read before any option
+                // is applied, so the catch below leaves the options as they were.
+                int l_nEmailPort = int.Parse(txtPort.Text);
 
                 // An index outside 0 and 1 gives an empty culture name; CultureInfo("") is the
                 // invariant culture, so no exception is raised here.
@@ -409,10 +412,7 @@ namespace MonitoringCameras.Vue
                 p_Options.SetEmailModeEnable(chkEmail.Checked);
                 p_Options.SetEmailSensibilite((float)trkSensibiliteEmail.Value / 100.0f);
                 p_Options.SetEmailAdresse(txtEmailAdress.Text);
-                // int.Parse throws on an empty or non-numeric port; the catch below then shows the
-                // invalid-data message, and the settings set before this line stay applied in
-                // memory without being saved.
-                p_Options.SetEmailPort(int.Parse(txtPort.Text));
+                p_Options.SetEmailPort(l_nEmailPort);
                 p_Options.SetEmailSMTP(txtEmailSMTP.Text);
                 p_Options.SetEmailNbImagesToSend((int)numEmailNbImages.Value);
                 p_Options.SetEmailTimeBetweenNotification((int)numEmailTimeBetween.Value);
@@ -468,6 +468,10 @@ namespace MonitoringCameras.Vue
                 p_Options.SetMonitoringCamerasOnlinePass(txtMonitoringCamerasPass.Text);
 
                 GestionnaireOptions.Instance.SauvegardeOptions();
+
+                // The form is disposed once saving succeeded; after a failure it stays open with
+                // the user's entries.
+                this.Dispose();
             }
             catch(Exception ex)
             {
@@ -475,9 +479,6 @@ namespace MonitoringCameras.Vue
                 ex.ToString();
                 MessageBox.Show("Invalid options, please make sure you have enter valid data.");
             }
-
-            // The form is disposed whether saving succeeded or failed.
-            this.Dispose();
         }
 
         private void trkSensibiliteEmail_Scroll(object sender, EventArgs e)
@@ -512,21 +513,19 @@ namespace MonitoringCameras.Vue
             try
             {
                 MailMessage message = new MailMessage(FromAddress, szDestinataire, szSujet, szBody);
-                // The test uses the saved port, SSL and authentication settings, not the unsaved
-                // checkboxes and port box; only the address and SMTP host are taken from the form.
-                SmtpClient smtpClient = new SmtpClient(szSMTP, GestionnaireOptions.Instance.GetOptions().GetEmailPort());
+                // The test uses the port, SSL and authentication settings as typed in the form.
+                SmtpClient smtpClient = new SmtpClient(szSMTP, int.Parse(txtPort.Text));
                 
-                smtpClient.EnableSsl = GestionnaireOptions.Instance.GetOptions().IsEmailUsingSSL();
+                smtpClient.EnableSsl = chkUseSSL.Checked;
 
-                if (GestionnaireOptions.Instance.GetOptions().IsEmailUsingAuthentification())
+                if (chkUseAuthentification.Checked)
                 {
                     // With authentication, default Windows credentials are turned off before the
                     // explicit user name and password are assigned.
                     smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
                     smtpClient.UseDefaultCredentials = false;
-                    smtpClient.Credentials = new NetworkCredential(GestionnaireOptions.Instance.GetOptions().GetEmailUserName(),
-                                                                   GestionnaireOptions.Instance.GetOptions().GetEmailPassword());
+                    smtpClient.Credentials = new NetworkCredential(txtEmailUsername.Text, txtEmailPassword.Text);
                 }
                 else
                 {
@@ -590,6 +589,8 @@ namespace MonitoringCameras.Vue
             }
             catch (Exception ex)
             {
+                // Abort closes the request stream and the connection.
+                l_ftpRequest.Abort();
                 MessageBox.Show("Error: " + ex.Message, "Error");
             }
         }
@@ -793,8 +794,8 @@ namespace MonitoringCameras.Vue
                                 "Warning!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The whole application registry key for the current user is deleted before the
-                // in-memory options are reset; DeleteSubKeyTree throws if the key does not exist.
-                Registry.CurrentUser.DeleteSubKeyTree("Software\\MonitoringCameras");
+                // in-memory options are reset; a key already gone is no error.
+                Registry.CurrentUser.DeleteSubKeyTree("Software\\MonitoringCameras", false);
                 GestionnaireOptions.Instance.GetOptions().ResetOptionsToDefault();
                 MessageBox.Show("We suggest to restart the application to make sure that every settings will be resetted properly",
                                 "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
