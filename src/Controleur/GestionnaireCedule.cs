@@ -74,7 +74,7 @@ namespace MonitoringCameras.Controleur
                             // regardless of culture. A window crossing midnight ends on the next day.
                             TimeSpan l_Start = l_Schedulable.GetDateTimeStart().TimeOfDay, l_End = l_Schedulable.GetDateTimeEnd().TimeOfDay;
                             bool l_bToday = l_Schedulable.GetWeekDay() == DateTime.Now.DayOfWeek.ToString(), l_bYesterday = l_Schedulable.GetWeekDay() == DateTime.Now.AddDays(-1).DayOfWeek.ToString();
-                            if (l_Start < l_End ? l_bToday && DateTime.Now.TimeOfDay > l_Start && DateTime.Now.TimeOfDay < l_End : l_bToday && DateTime.Now.TimeOfDay > l_Start || l_bYesterday && DateTime.Now.TimeOfDay < l_End)
+                            if (l_Start < l_End ? l_bToday && DateTime.Now.TimeOfDay > l_Start && DateTime.Now.TimeOfDay < l_End : (l_bToday && DateTime.Now.TimeOfDay > l_Start) || (l_bYesterday && DateTime.Now.TimeOfDay < l_End))
                             {
                                 if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
                                     GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
