@@ -48,7 +48,7 @@ namespace MonitoringCameras
 
         private List<WebCamStream> m_aWebCamActives;
         private List<BaseStream> m_aWebCamCourantes;
-        private List<SchudulableObject> m_aSchedulableObjects;
+        private List<SchedulableObject> m_aSchedulableObjects;
 
         private bool m_bRegistred;
         private bool m_bExpired;
@@ -116,7 +116,7 @@ namespace MonitoringCameras
         {
             m_aWebCamActives = new List<WebCamStream>();
             m_aWebCamCourantes = new List<BaseStream>();
-            m_aSchedulableObjects = new List<SchudulableObject>();
+            m_aSchedulableObjects = new List<SchedulableObject>();
             m_bRegistred = false;
             m_bExpired = false;
             m_nDaysLeft = 0;
@@ -200,7 +200,7 @@ namespace MonitoringCameras
             return m_aWebCamCourantes;
         }
 
-        public List<SchudulableObject> GetSchedulableObjects()
+        public List<SchedulableObject> GetSchedulableObjects()
         {
             return m_aSchedulableObjects;
         }

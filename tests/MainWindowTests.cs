@@ -42,7 +42,7 @@ namespace MonitoringCameras.Tests
             m_Options.SetStartDelay(0);
             m_Options.SetSchedulerEnable(true);
             // Open at the poll that comes at once and at the next one, 30 s on; closed at the third.
-            m_Options.GetSchedulableObjects().Add(new SchudulableObject(DateTime.Now.AddMinutes(-1), DateTime.Now.AddSeconds(40), "Daily", null, Options.ModeAvertissement.eLocal));
+            m_Options.GetSchedulableObjects().Add(new SchedulableObject(DateTime.Now.AddMinutes(-1), DateTime.Now.AddSeconds(40), "Daily", null, Options.ModeAvertissement.eLocal));
             frmMain l_frm = new frmMain();
             l_frm.Show();
             try
@@ -57,7 +57,7 @@ namespace MonitoringCameras.Tests
                 Assert.True(Outils.Controle<Button>(l_frm, "btnStart").Enabled);
 
                 // A window from a minute ago to two minutes ago crosses midnight: open at the next poll.
-                m_Options.GetSchedulableObjects().Add(new SchudulableObject(DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(-2), "Daily", null, Options.ModeAvertissement.eLocal));
+                m_Options.GetSchedulableObjects().Add(new SchedulableObject(DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(-2), "Daily", null, Options.ModeAvertissement.eLocal));
                 Outils.Attend(() => GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eActif, 35);
                 Assert.Equal(GestionnaireSurveillance.Statut.eActif, GestionnaireSurveillance.Instance.GetStatutCourant());
             }

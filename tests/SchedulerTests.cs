@@ -41,7 +41,7 @@ namespace MonitoringCameras.Tests
             Outils.AvecReponses(Planifie("Weekly", "Tuesday", "SMS"), () => Outils.Clique(l_frm, "btnSchedulerAdd"));
 
             ListViewItem l_Item = Assert.Single(l_Liste.Items.Cast<ListViewItem>());
-            SchudulableObject l_Entree = (SchudulableObject)l_Item.Tag;
+            SchedulableObject l_Entree = (SchedulableObject)l_Item.Tag;
             Assert.Equal("Weekly | Tuesday | 08:00:00 | 18:30:00 | SMS | ", l_Entree.ToString());
             Assert.Equal(new[] { "Weekly", "Tuesday", "08:00:00", "18:30:00", "SMS" }, l_Item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 

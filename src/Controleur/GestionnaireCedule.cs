@@ -37,7 +37,7 @@ namespace MonitoringCameras.Controleur
             {
                 if (GestionnaireOptions.Instance.GetOptions().IsSchedulerEnable())
                 {
-                    foreach (SchudulableObject l_Schedulable in GestionnaireOptions.Instance.GetOptions().GetSchedulableObjects())
+                    foreach (SchedulableObject l_Schedulable in GestionnaireOptions.Instance.GetOptions().GetSchedulableObjects())
                     {
                         if (l_Schedulable.GetOccurence() == "Once")
                         {
@@ -45,12 +45,12 @@ namespace MonitoringCameras.Controleur
                             // count as outside the window.
                             if (DateTime.Now > l_Schedulable.GetDateTimeStart() && DateTime.Now < l_Schedulable.GetDateTimeEnd())
                             {
-                                if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
-                                    GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
+                                if (!GestionnaireSurveillance.Instance.GetSchedulableObjects().Contains(l_Schedulable))
+                                    GestionnaireSurveillance.Instance.GetSchedulableObjects().Add(l_Schedulable);
                             }
                             else
                             {
-                                GestionnaireSurveillance.Instance.GetSchudulableObjects().Remove(l_Schedulable);
+                                GestionnaireSurveillance.Instance.GetSchedulableObjects().Remove(l_Schedulable);
                             }
                         }
                         else if (l_Schedulable.GetOccurence() == "Daily")
@@ -60,12 +60,12 @@ namespace MonitoringCameras.Controleur
                             TimeSpan l_Start = l_Schedulable.GetDateTimeStart().TimeOfDay, l_End = l_Schedulable.GetDateTimeEnd().TimeOfDay;
                             if (l_Start < l_End ? DateTime.Now.TimeOfDay > l_Start && DateTime.Now.TimeOfDay < l_End : DateTime.Now.TimeOfDay > l_Start || DateTime.Now.TimeOfDay < l_End)
                             {
-                                if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
-                                    GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
+                                if (!GestionnaireSurveillance.Instance.GetSchedulableObjects().Contains(l_Schedulable))
+                                    GestionnaireSurveillance.Instance.GetSchedulableObjects().Add(l_Schedulable);
                             }
                             else
                             {
-                                GestionnaireSurveillance.Instance.GetSchudulableObjects().Remove(l_Schedulable);
+                                GestionnaireSurveillance.Instance.GetSchedulableObjects().Remove(l_Schedulable);
                             }
                         }
                         else if (l_Schedulable.GetOccurence() == "Weekly")
@@ -76,12 +76,12 @@ namespace MonitoringCameras.Controleur
                             bool l_bToday = l_Schedulable.GetWeekDay() == DateTime.Now.DayOfWeek.ToString(), l_bYesterday = l_Schedulable.GetWeekDay() == DateTime.Now.AddDays(-1).DayOfWeek.ToString();
                             if (l_Start < l_End ? l_bToday && DateTime.Now.TimeOfDay > l_Start && DateTime.Now.TimeOfDay < l_End : (l_bToday && DateTime.Now.TimeOfDay > l_Start) || (l_bYesterday && DateTime.Now.TimeOfDay < l_End))
                             {
-                                if (!GestionnaireSurveillance.Instance.GetSchudulableObjects().Contains(l_Schedulable))
-                                    GestionnaireSurveillance.Instance.GetSchudulableObjects().Add(l_Schedulable);
+                                if (!GestionnaireSurveillance.Instance.GetSchedulableObjects().Contains(l_Schedulable))
+                                    GestionnaireSurveillance.Instance.GetSchedulableObjects().Add(l_Schedulable);
                             }
                             else
                             {
-                                GestionnaireSurveillance.Instance.GetSchudulableObjects().Remove(l_Schedulable);
+                                GestionnaireSurveillance.Instance.GetSchedulableObjects().Remove(l_Schedulable);
                             }
                         }
                     }
@@ -89,14 +89,14 @@ namespace MonitoringCameras.Controleur
                     // Surveillance is started only when it is inactive and some window is open. It
                     // is stopped only if the scheduler started it, so surveillance started by hand
                     // is left running.
-                    if (GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eInactif && GestionnaireSurveillance.Instance.GetSchudulableObjects().Count > 0)
+                    if (GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eInactif && GestionnaireSurveillance.Instance.GetSchedulableObjects().Count > 0)
                     {
                         GestionnaireSurveillance.Instance.SetHaveBeenScheduled(true);
                         // Start and Stop run on the form's thread through BeginInvoke, and this
                         // thread does not wait for them.
                         m_fMain.BeginInvoke(new frmMain.StartDelegate(m_fMain.Start));
                     }
-                    else if (GestionnaireSurveillance.Instance.GetHaveBeenScheduled() && GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eActif && GestionnaireSurveillance.Instance.GetSchudulableObjects().Count <= 0)
+                    else if (GestionnaireSurveillance.Instance.GetHaveBeenScheduled() && GestionnaireSurveillance.Instance.GetStatutCourant() == GestionnaireSurveillance.Statut.eActif && GestionnaireSurveillance.Instance.GetSchedulableObjects().Count <= 0)
                     {
                         GestionnaireSurveillance.Instance.SetHaveBeenScheduled(false);
                         m_fMain.BeginInvoke(new frmMain.StopDelegate(m_fMain.Stop));

@@ -524,7 +524,7 @@ namespace MonitoringCameras.Controleur {
                     string a_szWeekDaySetting = ReadSetting("SchedulerWeekDay" + (i + 1));
                     string a_szTypeSetting = ReadSetting("SchedulerType" + (i + 1));
                     if (a_szTypeSetting != null) {
-                        GetOptions().GetSchedulableObjects().Add(new Modele.SchudulableObject(a_szStartDateDSetting, a_szEndDateSetting, a_szOccurenceSetting, a_szWeekDaySetting, Options.GetModeAvertissementFromString(a_szTypeSetting)));
+                        GetOptions().GetSchedulableObjects().Add(new Modele.SchedulableObject(a_szStartDateDSetting, a_szEndDateSetting, a_szOccurenceSetting, a_szWeekDaySetting, Options.GetModeAvertissementFromString(a_szTypeSetting)));
                     }
                 }
             }

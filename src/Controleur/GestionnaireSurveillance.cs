@@ -100,7 +100,7 @@ namespace MonitoringCameras.Controleur
         /// </summary>
         private static readonly object padlock = new object();
 
-        private List<SchudulableObject> m_aSchudulableObjects;
+        private List<SchedulableObject> m_aSchedulableObjects;
 
         /// <summary>
         /// Instance unique de la classe
@@ -133,9 +133,9 @@ namespace MonitoringCameras.Controleur
             this.m_bHaveBeenScheduled = a_bHaveBeenScheduled;
         }
 
-        public List<SchudulableObject> GetSchudulableObjects()
+        public List<SchedulableObject> GetSchedulableObjects()
         {
-            return this.m_aSchudulableObjects;
+            return this.m_aSchedulableObjects;
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace MonitoringCameras.Controleur
             m_bNeedToStopSound = false;
             m_bMonitoringStarted = false;
             m_bHaveBeenScheduled = false;
-            m_aSchudulableObjects = new List<SchudulableObject>();
+            m_aSchedulableObjects = new List<SchedulableObject>();
 
             m_LocalCaptureTime = DateTime.MinValue;
             m_LocalLastSnapshotTime = DateTime.MinValue;
@@ -478,11 +478,11 @@ namespace MonitoringCameras.Controleur
                 // A schedule entry runs its check on every notification, with no check against its
                 // time window here. Two entries with the same mode run that check twice in one
                 // notification.
-                if (GetSchudulableObjects().Count > 0)
+                if (GetSchedulableObjects().Count > 0)
                 {
-                    foreach (SchudulableObject oSchudulableObject in GetSchudulableObjects())
+                    foreach (SchedulableObject oSchedulableObject in GetSchedulableObjects())
                     {
-                        switch (oSchudulableObject.GetModeAvertissement())
+                        switch (oSchedulableObject.GetModeAvertissement())
                         {
                             case Options.ModeAvertissement.eEmail:
                                 {

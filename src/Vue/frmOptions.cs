@@ -211,9 +211,9 @@ namespace MonitoringCameras.Vue
 
             chkScheduler.Checked = l_options_App.IsSchedulerEnable();
 
-            foreach (SchudulableObject l_SchudulableObject in l_options_App.GetSchedulableObjects())
+            foreach (SchedulableObject l_SchedulableObject in l_options_App.GetSchedulableObjects())
             {
-                AddToSchedulerListView(l_SchudulableObject);
+                AddToSchedulerListView(l_SchedulableObject);
             }
 
             chkMonitoringCamerasOnlineEnable.Checked = l_options_App.IsMonitoringCamerasOnlineEnable();
@@ -458,9 +458,9 @@ namespace MonitoringCameras.Vue
                 p_Options.GetSchedulableObjects().Clear();
                 foreach (ListViewItem l_Item in lstScheduler.Items)
                 {
-                    // The items keep their Tag objects, so the same SchudulableObject instances
+                    // The items keep their Tag objects, so the same SchedulableObject instances
                     // that frmScheduler edited are stored.
-                    p_Options.GetSchedulableObjects().Add((SchudulableObject)l_Item.Tag);
+                    p_Options.GetSchedulableObjects().Add((SchedulableObject)l_Item.Tag);
                 }
 
                 p_Options.EnableMonitoringCamerasOnline(chkMonitoringCamerasOnlineEnable.Checked);
@@ -649,9 +649,9 @@ namespace MonitoringCameras.Vue
             l_frmScheduler.ShowDialog();
 
             // frmScheduler may return OK without an object; only a non-null result is listed.
-            if (l_frmScheduler.DialogResult == DialogResult.OK && l_frmScheduler.GetSchudulableObject() != null)
+            if (l_frmScheduler.DialogResult == DialogResult.OK && l_frmScheduler.GetSchedulableObject() != null)
             {
-                AddToSchedulerListView(l_frmScheduler.GetSchudulableObject());
+                AddToSchedulerListView(l_frmScheduler.GetSchedulableObject());
             }
         }
 
@@ -659,34 +659,34 @@ namespace MonitoringCameras.Vue
         /// Builds one list row with five columns: occurrence, date or weekday, start time, end time
         /// and alert mode.
         /// </summary>
-        private void AddToSchedulerListView(SchudulableObject a_SchudulableObject)
+        private void AddToSchedulerListView(SchedulableObject a_SchedulableObject)
         {
             ListViewItem l_lvi = new ListViewItem();
-            l_lvi.Tag = a_SchudulableObject;
-            l_lvi.Text = a_SchudulableObject.GetOccurence();
+            l_lvi.Tag = a_SchedulableObject;
+            l_lvi.Text = a_SchedulableObject.GetOccurence();
 
             // Occurrence is compared by exact text; any value other than Daily or Once is treated
             // as weekly and shows a weekday.
-            if (a_SchudulableObject.GetOccurence() == "Daily")
+            if (a_SchedulableObject.GetOccurence() == "Daily")
             {
                 l_lvi.SubItems.Add("-");
-                l_lvi.SubItems.Add(a_SchudulableObject.GetDateTimeStart().TimeOfDay.ToString());
+                l_lvi.SubItems.Add(a_SchedulableObject.GetDateTimeStart().TimeOfDay.ToString());
             }
-            else if (a_SchudulableObject.GetOccurence() == "Once")
+            else if (a_SchedulableObject.GetOccurence() == "Once")
             {
-                l_lvi.SubItems.Add(a_SchudulableObject.GetDateTimeStart().Date.ToShortDateString());
-                l_lvi.SubItems.Add(a_SchudulableObject.GetDateTimeStart().TimeOfDay.ToString());
+                l_lvi.SubItems.Add(a_SchedulableObject.GetDateTimeStart().Date.ToShortDateString());
+                l_lvi.SubItems.Add(a_SchedulableObject.GetDateTimeStart().TimeOfDay.ToString());
             }
             else
             {
-                l_lvi.SubItems.Add(a_SchudulableObject.GetWeekDay());
-                l_lvi.SubItems.Add(a_SchudulableObject.GetDateTimeStart().TimeOfDay.ToString());
+                l_lvi.SubItems.Add(a_SchedulableObject.GetWeekDay());
+                l_lvi.SubItems.Add(a_SchedulableObject.GetDateTimeStart().TimeOfDay.ToString());
             }
 
             // Only the time of day of the end is shown, so an end date is never visible in the
             // list.
-            l_lvi.SubItems.Add(a_SchudulableObject.GetDateTimeEnd().TimeOfDay.ToString());
-            l_lvi.SubItems.Add(Options.GetModeAvertissementToString(a_SchudulableObject.GetModeAvertissement()));
+            l_lvi.SubItems.Add(a_SchedulableObject.GetDateTimeEnd().TimeOfDay.ToString());
+            l_lvi.SubItems.Add(Options.GetModeAvertissementToString(a_SchedulableObject.GetModeAvertissement()));
             lstScheduler.Items.Add(l_lvi);
         }
 
@@ -699,37 +699,37 @@ namespace MonitoringCameras.Vue
             if (lstScheduler.SelectedItems.Count == 1)
             {
                 ListViewItem l_Item = lstScheduler.SelectedItems[0];
-                SchudulableObject l_SchudulableObject = (SchudulableObject)l_Item.Tag;
+                SchedulableObject l_SchedulableObject = (SchedulableObject)l_Item.Tag;
 
-                frmScheduler l_frmScheduler = new frmScheduler(l_SchudulableObject);
+                frmScheduler l_frmScheduler = new frmScheduler(l_SchedulableObject);
                 l_frmScheduler.ShowDialog();
 
                 if (l_frmScheduler.DialogResult == DialogResult.OK)
                 {
                     // Subitem indexes follow the column order set in AddToSchedulerListView, with
                     // index 0 being the row text.
-                    l_Item.SubItems[0].Text = l_SchudulableObject.GetOccurence();
+                    l_Item.SubItems[0].Text = l_SchedulableObject.GetOccurence();
 
-                    if (l_SchudulableObject.GetOccurence() == "Daily")
+                    if (l_SchedulableObject.GetOccurence() == "Daily")
                     {
                         l_Item.SubItems[1].Text = "-";
-                        l_Item.SubItems[2].Text = l_SchudulableObject.GetDateTimeStart().TimeOfDay.ToString();
-                        l_Item.SubItems[3].Text = l_SchudulableObject.GetDateTimeEnd().TimeOfDay.ToString();
+                        l_Item.SubItems[2].Text = l_SchedulableObject.GetDateTimeStart().TimeOfDay.ToString();
+                        l_Item.SubItems[3].Text = l_SchedulableObject.GetDateTimeEnd().TimeOfDay.ToString();
                     }
-                    else if (l_SchudulableObject.GetOccurence() == "Once")
+                    else if (l_SchedulableObject.GetOccurence() == "Once")
                     {
-                        l_Item.SubItems[1].Text = l_SchudulableObject.GetDateTimeStart().Date.ToShortDateString();
-                        l_Item.SubItems[2].Text = l_SchudulableObject.GetDateTimeStart().TimeOfDay.ToString();
-                        l_Item.SubItems[3].Text = l_SchudulableObject.GetDateTimeEnd().TimeOfDay.ToString();
+                        l_Item.SubItems[1].Text = l_SchedulableObject.GetDateTimeStart().Date.ToShortDateString();
+                        l_Item.SubItems[2].Text = l_SchedulableObject.GetDateTimeStart().TimeOfDay.ToString();
+                        l_Item.SubItems[3].Text = l_SchedulableObject.GetDateTimeEnd().TimeOfDay.ToString();
                     }
                     else
                     {
-                        l_Item.SubItems[1].Text = l_SchudulableObject.GetWeekDay();
-                        l_Item.SubItems[2].Text = l_SchudulableObject.GetDateTimeStart().TimeOfDay.ToString();
-                        l_Item.SubItems[3].Text = l_SchudulableObject.GetDateTimeEnd().TimeOfDay.ToString();
+                        l_Item.SubItems[1].Text = l_SchedulableObject.GetWeekDay();
+                        l_Item.SubItems[2].Text = l_SchedulableObject.GetDateTimeStart().TimeOfDay.ToString();
+                        l_Item.SubItems[3].Text = l_SchedulableObject.GetDateTimeEnd().TimeOfDay.ToString();
                     }
 
-                    l_Item.SubItems[4].Text = Options.GetModeAvertissementToString(l_SchudulableObject.GetModeAvertissement());
+                    l_Item.SubItems[4].Text = Options.GetModeAvertissementToString(l_SchedulableObject.GetModeAvertissement());
                 }
 
             }
@@ -740,7 +740,7 @@ namespace MonitoringCameras.Vue
             // The list view allows a single selection, so at most one confirmation appears.
             foreach (ListViewItem l_Item in lstScheduler.SelectedItems)
             {
-                if (MessageBox.Show("Are you sure that you want to remove \n" + ((SchudulableObject)l_Item.Tag).ToString(),
+                if (MessageBox.Show("Are you sure that you want to remove \n" + ((SchedulableObject)l_Item.Tag).ToString(),
                                                                               "Warning", MessageBoxButtons.YesNo, 
                                                                               MessageBoxIcon.Question) == DialogResult.Yes)
                 {

@@ -9,7 +9,7 @@ namespace MonitoringCameras.Vue
     /// </summary>
     public partial class frmScheduler : KryptonForm
     {
-        private SchudulableObject m_SchudulableObject;
+        private SchedulableObject m_SchedulableObject;
 
         public frmScheduler()
         {
@@ -31,23 +31,23 @@ namespace MonitoringCameras.Vue
             dtpEnd.Value = l_Now.AddHours(1);
         }
 
-        public frmScheduler(SchudulableObject a_SchudulableObject)
+        public frmScheduler(SchedulableObject a_SchedulableObject)
             : this()
         {
-            m_SchudulableObject = a_SchudulableObject;
-            cboOccurence.SelectedItem = a_SchudulableObject.GetOccurence();
-            if (a_SchudulableObject.GetWeekDay() != null && cboWeekDay.Items.Contains(a_SchudulableObject.GetWeekDay()))
+            m_SchedulableObject = a_SchedulableObject;
+            cboOccurence.SelectedItem = a_SchedulableObject.GetOccurence();
+            if (a_SchedulableObject.GetWeekDay() != null && cboWeekDay.Items.Contains(a_SchedulableObject.GetWeekDay()))
             {
-                cboWeekDay.SelectedItem = a_SchudulableObject.GetWeekDay();
+                cboWeekDay.SelectedItem = a_SchedulableObject.GetWeekDay();
             }
-            dtpStart.Value = a_SchudulableObject.GetDateTimeStart();
-            dtpEnd.Value = a_SchudulableObject.GetDateTimeEnd();
-            cboMode.SelectedItem = Options.GetModeAvertissementToString(a_SchudulableObject.GetModeAvertissement());
+            dtpStart.Value = a_SchedulableObject.GetDateTimeStart();
+            dtpEnd.Value = a_SchedulableObject.GetDateTimeEnd();
+            cboMode.SelectedItem = Options.GetModeAvertissementToString(a_SchedulableObject.GetModeAvertissement());
         }
 
-        public SchudulableObject GetSchudulableObject()
+        public SchedulableObject GetSchedulableObject()
         {
-            return m_SchudulableObject;
+            return m_SchedulableObject;
         }
 
         private void cboOccurence_SelectedIndexChanged(object sender, EventArgs e)
@@ -63,13 +63,13 @@ namespace MonitoringCameras.Vue
             string l_szWeekDay = (string)cboWeekDay.SelectedItem;
             Options.ModeAvertissement l_eMode = Options.GetModeAvertissementFromString((string)cboMode.SelectedItem);
 
-            if (m_SchudulableObject == null)
+            if (m_SchedulableObject == null)
             {
-                m_SchudulableObject = new SchudulableObject(l_Start, l_End, l_szOccurence, l_szWeekDay, l_eMode);
+                m_SchedulableObject = new SchedulableObject(l_Start, l_End, l_szOccurence, l_szWeekDay, l_eMode);
             }
             else
             {
-                m_SchudulableObject.Set(l_Start, l_End, l_szOccurence, l_szWeekDay, l_eMode);
+                m_SchedulableObject.Set(l_Start, l_End, l_szOccurence, l_szWeekDay, l_eMode);
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }

@@ -6,14 +6,14 @@ namespace MonitoringCameras.Modele
     /// One scheduled alert mode: a time window, an occurrence type and a weekday. Only the mode is
     /// read by the monitoring manager.
     /// </summary>
-    public class SchudulableObject
+    public class SchedulableObject
     {
-        public SchudulableObject(DateTime a_DateTimeStart, DateTime a_DateTimeEnd, string a_szOccurence, string a_szWeekDay, Options.ModeAvertissement a_eModeAvertissement)
+        public SchedulableObject(DateTime a_DateTimeStart, DateTime a_DateTimeEnd, string a_szOccurence, string a_szWeekDay, Options.ModeAvertissement a_eModeAvertissement)
         {
             this.Set(a_DateTimeStart, a_DateTimeEnd, a_szOccurence, a_szWeekDay, a_eModeAvertissement);
         }
 
-        public SchudulableObject(string a_szDateTimeStart, string a_szDateTimeEnd, string a_szOccurence, string a_szWeekDay, Options.ModeAvertissement a_eModeAvertissement)
+        public SchedulableObject(string a_szDateTimeStart, string a_szDateTimeEnd, string a_szOccurence, string a_szWeekDay, Options.ModeAvertissement a_eModeAvertissement)
         {
             // Both strings must match exactly the format "yyyy-MM-dd HH:mm:ss", such as
             // "2024-01-05 08:00:00". Any other form throws FormatException, and so does a null
