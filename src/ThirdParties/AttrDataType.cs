@@ -1,5 +1,3 @@
-global using WMT_ATTR_DATATYPE = MonitoringCameras.ThirdParties.AttrDataType;
-
 namespace MonitoringCameras.ThirdParties
 {
 	/// <summary>

@@ -19,13 +19,13 @@ namespace MonitoringCameras.ThirdParties
 		/// </summary>
 		void GetCodecName([In] ref Guid guidType, [In] uint dwCodecIndex, [MarshalAs(UnmanagedType.LPWStr), Out] StringBuilder wszName, [In, Out] ref uint pcchName);
 		void GetCodecFormatDesc([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [Out] out IWMStreamConfig ppIStreamConfig, [MarshalAs(UnmanagedType.LPWStr), Out] StringBuilder wszDesc, [In, Out] ref uint pcchName);
-		void GetCodecFormatProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
-		void GetCodecProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
+		void GetCodecFormatProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In] uint dwFormatIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out AttrDataType pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
+		void GetCodecProp([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out AttrDataType pType, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint pdwSize);
 		/// <summary>
 		/// Only this method returns its HRESULT as-is; the others throw on failure.
 		/// </summary>
 		[PreserveSig]
-		int SetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, [In] WMT_ATTR_DATATYPE Type, [In, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In] uint dwSize);
-		void GetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out WMT_ATTR_DATATYPE Type, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint dwSize);
+		int SetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, [In] AttrDataType Type, [In, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In] uint dwSize);
+		void GetCodecEnumerationSetting([In] ref Guid guidType, [In] uint dwCodecIndex, [In, MarshalAs(UnmanagedType.LPWStr)] string pszName, out AttrDataType Type, [Out, MarshalAs(UnmanagedType.LPArray)] byte[] pValue, [In, Out] ref uint dwSize);
 	}
 }

@@ -10,9 +10,9 @@ namespace MonitoringCameras.ThirdParties
 		/// <summary>
 		/// The inherited methods are repeated so the vtable slots match the COM layout.
 		/// </summary>
-		void GetType(out Guid pguidType);
-		void GetMediaType([Out] IntPtr pType, [In, Out] ref uint pcbType);
-		void SetMediaType([In]WmMediaType pType);
+		new void GetType(out Guid pguidType);
+		new void GetMediaType([Out] IntPtr pType, [In, Out] ref uint pcbType);
+		new void SetMediaType([In]WmMediaType pType);
 		/// <summary>
 		/// pcchName is the buffer capacity going in and the length written coming out.
 		/// </summary>
