@@ -178,7 +178,6 @@ namespace MonitoringCameras.Controleur {
                                 a_String = ReadSetting(a_Current + "CamType");
                                 Modele.BaseStream a_Stream = null;
                                 if (a_String == "WebCam") {
-                                    a_String = ReadSetting(a_Current + "CamType");
                                     foreach (Modele.WebCamStream cam in GetOptions().GetWebCamActives()) {
                                         if (cam.GetName() == a_WebCamName) {
                                             a_Stream = cam;
@@ -199,7 +198,7 @@ namespace MonitoringCameras.Controleur {
                                     if (a_String != null) {
                                         ((Modele.JPEGStream)a_Stream).Password = a_String;
                                     }
-                                    Instance.GetIPCamArray().Add((Modele.JPEGStream)a_Stream);
+                                    Instance.GetIPCamArray().Add(a_Stream);
                                 } else if (a_String == "MJPEG") {
                                     a_Stream = new Modele.MJPEGStream();
                                     a_String = ReadSetting(a_Current + "Source");
@@ -214,7 +213,7 @@ namespace MonitoringCameras.Controleur {
                                     if (a_String != null) {
                                         ((Modele.MJPEGStream)a_Stream).Password = a_String;
                                     }
-                                    Instance.GetIPCamArray().Add((Modele.MJPEGStream)a_Stream);
+                                    Instance.GetIPCamArray().Add(a_Stream);
                                 }
                                 if (a_Stream == null) {
                                     continue;
@@ -518,13 +517,13 @@ namespace MonitoringCameras.Controleur {
             if (a_String != null) {
                 int a_iNbObjects = Convert.ToInt32(a_String);
                 for (int i = 0; i < a_iNbObjects; i++) {
-                    string a_szStartDateDSetting = ReadSetting("SchedulerStartDate" + (i + 1));
+                    string a_szStartDateSetting = ReadSetting("SchedulerStartDate" + (i + 1));
                     string a_szEndDateSetting = ReadSetting("SchedulerEndDate" + (i + 1));
                     string a_szOccurenceSetting = ReadSetting("SchedulerOccurence" + (i + 1));
                     string a_szWeekDaySetting = ReadSetting("SchedulerWeekDay" + (i + 1));
                     string a_szTypeSetting = ReadSetting("SchedulerType" + (i + 1));
                     if (a_szTypeSetting != null) {
-                        GetOptions().GetSchedulableObjects().Add(new Modele.SchedulableObject(a_szStartDateDSetting, a_szEndDateSetting, a_szOccurenceSetting, a_szWeekDaySetting, Options.GetModeAvertissementFromString(a_szTypeSetting)));
+                        GetOptions().GetSchedulableObjects().Add(new Modele.SchedulableObject(a_szStartDateSetting, a_szEndDateSetting, a_szOccurenceSetting, a_szWeekDaySetting, Options.GetModeAvertissementFromString(a_szTypeSetting)));
                     }
                 }
             }

@@ -36,7 +36,7 @@ namespace MonitoringCameras.Modele
 
         private string m_szOverlay;
         private int m_nOverlayFontSize;
-        private Font m_szOverlayFont;
+        private Font m_OverlayFont;
         private SolidBrush m_OverlayBrush;
         private float m_fOverlayHeightOffset;
         private float m_fOverlayWidthOffset;
@@ -124,11 +124,11 @@ namespace MonitoringCameras.Modele
             m_nOverlayFontSize = a_nVal;
             // This rebuilds the font in Arial bold at the new size, which replaces the
             // constructor's Times New Roman face.
-            m_szOverlayFont = new Font("Arial", m_nOverlayFontSize, FontStyle.Bold, GraphicsUnit.Point);
+            m_OverlayFont = new Font("Arial", m_nOverlayFontSize, FontStyle.Bold, GraphicsUnit.Point);
         }
         public Font GetOverlayFont()
         {
-            return m_szOverlayFont;
+            return m_OverlayFont;
         }
         public SolidBrush GetOverlayBrush()
         {
@@ -235,7 +235,7 @@ namespace MonitoringCameras.Modele
             m_bHighlightMovingObject = false;
             m_szOverlay = "Monitoring-Cameras : %DATE% %TIME%";
             m_nOverlayFontSize = 8;
-            m_szOverlayFont = new Font("Times New Roman", m_nOverlayFontSize, FontStyle.Bold, GraphicsUnit.Point);
+            m_OverlayFont = new Font("Times New Roman", m_nOverlayFontSize, FontStyle.Bold, GraphicsUnit.Point);
             m_OverlayBrush = new SolidBrush(Color.Red);
             m_fOverlayHeightOffset = 5.0f;
             m_fOverlayWidthOffset = 5.0f;
@@ -360,9 +360,9 @@ namespace MonitoringCameras.Modele
             
             Graphics g = Graphics.FromImage(a_Image);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            // Rotate180FlipX is a vertical flip. Line 372 undoes it, and the -1 y scale in the
-            // overlay transform draws the text mirrored. As a result, the stamp reads upright near
-            // the top-left corner of the final image.
+            // Rotate180FlipX is a vertical flip. The same flip after the overlay undoes it, and the
+            // -1 y scale in the overlay transform draws the text mirrored. As a result, the stamp
+            // reads upright near the top-left corner of the final image.
             a_Image.RotateFlip(RotateFlipType.Rotate180FlipX);
 
             float height = a_Image.Height;
@@ -394,8 +394,7 @@ namespace MonitoringCameras.Modele
             // their format follows the current culture.
             String szText = GetOverlay().Replace("%TIME%", DateTime.Now.ToShortTimeString());
             szText = szText.Replace("%DATE%", DateTime.Now.ToShortDateString());
-            SizeF stringSize = new SizeF();
-            stringSize = g.MeasureString(szText, GetOverlayFont());
+            SizeF stringSize = g.MeasureString(szText, GetOverlayFont());
 
             g.Transform = new System.Drawing.Drawing2D.Matrix(1.0f, 0.0f, 0.0f, -1.0f, GetOverlayWidthOffset(), height - GetOverlayHeightOffset());
             g.DrawString(szText, GetOverlayFont(), GetOverlayBrush(), 0, 0,

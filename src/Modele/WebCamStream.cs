@@ -9,7 +9,6 @@ using DirectShowLib;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using MonitoringCameras.ThirdParties;
-using ComponentFactory;
 
 namespace MonitoringCameras.Modele
 {
@@ -159,7 +158,7 @@ namespace MonitoringCameras.Modele
 			DsError.ThrowExceptionForHR(hr);
 
 			// Create and display the OlePropertyFrame
-			object oDevice = (object) lDevice;
+			object oDevice = lDevice;
 			// Modal call: it returns only after the user closes the frame. The page list is freed
 			// after it returns.
 			hr = OleCreatePropertyFrame(a_Handle, 0, 0, FilterInfo.achName, 1, ref oDevice, caGUID.cElems, caGUID.pElems, 0, 0, IntPtr.Zero);
@@ -447,7 +446,7 @@ namespace MonitoringCameras.Modele
 			hr = capGraph.FindInterface (guid, GetMediaType().majorType, capFilter, typeof(IAMStreamConfig).GUID, out streamConfigObject );
 
 			IAMStreamConfig streamConfig = streamConfigObject as IAMStreamConfig;
-			int m_iMaxHeight = 0, m_iMaxWidth = 0;
+			int iMaxHeight = 0, iMaxWidth = 0;
 			
 			try
 			{
@@ -477,12 +476,12 @@ namespace MonitoringCameras.Modele
 					if( (v.BmiHeader.Width <= iWidth) &&
 						(v.BmiHeader.Height <= iHeight) &&
 						(v.BmiHeader.BitCount == 24) &&
-						(v.BmiHeader.Width > m_iMaxWidth) &&
-						(v.BmiHeader.Height > m_iMaxHeight)
+						(v.BmiHeader.Width > iMaxWidth) &&
+						(v.BmiHeader.Height > iMaxHeight)
 						)
 					{
-						m_iMaxWidth = v.BmiHeader.Width;
-						m_iMaxHeight = v.BmiHeader.Height;
+						iMaxWidth = v.BmiHeader.Width;
+						iMaxHeight = v.BmiHeader.Height;
 						// SetFormat is called again for each better match, so the last one applied
 						// wins.
 						hr = streamConfig.SetFormat(mediaType);

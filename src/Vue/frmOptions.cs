@@ -236,39 +236,38 @@ namespace MonitoringCameras.Vue
 
                 // The DataTable column names must match the DataPropertyName given to each grid
                 // column, or the designer columns would stay empty.
-                DataColumn dcLocComboEditor = new DataColumn("Use", typeof(bool));
+                DataColumn dcUse = new DataColumn("Use", typeof(bool));
                 dataGridViewDevice.Columns["colUse"].DataPropertyName = "Use";
-                dataTable.Columns.Add(dcLocComboEditor);
+                dataTable.Columns.Add(dcUse);
 
-                DataColumn dcLocTextEditor = new DataColumn("Name", typeof(string));
+                DataColumn dcName = new DataColumn("Name", typeof(string));
                 dataGridViewDevice.Columns["colName"].DataPropertyName = "Name";
-                dataTable.Columns.Add(dcLocTextEditor);
+                dataTable.Columns.Add(dcName);
 
-                DataColumn dcLocProp = new DataColumn("More", typeof(BaseStreamProp));
+                DataColumn dcMore = new DataColumn("More", typeof(BaseStreamProp));
                 dataGridViewDevice.Columns["colMore"].DataPropertyName = "More";
-                dataTable.Columns.Add(dcLocProp);
+                dataTable.Columns.Add(dcMore);
             }
             else
             {
                 dataTable.Clear();
             }
 
-            foreach (WebCamStream l_ipcam in GestionnaireOptions.Instance.GetOptions().GetWebCamActives())
+            foreach (WebCamStream l_webcam in GestionnaireOptions.Instance.GetOptions().GetWebCamActives())
             {
                 DataRow dr = dataTable.NewRow();
                 // Row layout by index: 0 is Use, 1 is Name, 2 is the stream property object; Save,
                 // the More click and Remove all read these indexes.
-                dr[1] = l_ipcam.GetName();
+                dr[1] = l_webcam.GetName();
 
                 bool Check = false;
                 foreach (BaseStream l_cam in l_options_App.GetWebCamCourantes())
                 {
                     if (l_cam is WebCamStream)
                     {
-                        WebCamStream l_IPCam_temp = l_cam as WebCamStream;
                         // The match is by reference, not by name, so a current stream counts as in
                         // use only if it is the very object in the active list.
-                        if ((object)l_IPCam_temp == (object)l_ipcam)
+                        if (l_cam == l_webcam)
                         {
                             dr[0] = true;
                             Check = true;
@@ -284,7 +283,7 @@ namespace MonitoringCameras.Vue
 
                 // The window handle goes to each row's property object; the More button on that
                 // row later opens frmWebCamProp with this object.
-                dr[2] = new BaseStreamProp(l_ipcam, this.Handle);
+                dr[2] = new BaseStreamProp(l_webcam, this.Handle);
                 dataTable.Rows.Add(dr);
             }
 
@@ -757,7 +756,6 @@ namespace MonitoringCameras.Vue
             // Column 2 is the More button column; clicks on other cells are ignored.
             if (e.ColumnIndex == 2)
             {
-                DataTable dataTable = (DataTable)dataGridViewDevice.DataSource;
                 BaseStreamProp l_streamprop = ((BaseStreamProp)((DataRowView)dataGridViewDevice.Rows[e.RowIndex].DataBoundItem)[2]);
                 frmWebCamProp l_frm = new frmWebCamProp(l_streamprop);
                 l_frm.ShowDialog();
@@ -846,14 +844,13 @@ namespace MonitoringCameras.Vue
                 bool l_RemoveOne = false;
                 int l_previousindex = -1;
 
-                DataTable dataTable = (DataTable)dataGridViewDevice.DataSource;
                 // Selected cells, not rows, are walked; several cells of one row follow each
                 // other, so the previous index keeps one prompt per row.
-                DataGridViewSelectedCellCollection l_platformlist = dataGridViewDevice.SelectedCells;
-                foreach (DataGridViewCell row in l_platformlist)
+                DataGridViewSelectedCellCollection l_selectedcells = dataGridViewDevice.SelectedCells;
+                foreach (DataGridViewCell cell in l_selectedcells)
                 {
-                    BaseStreamProp l_streamprop = ((BaseStreamProp)((DataRowView)row.OwningRow.DataBoundItem)[2]);
-                    if (row.RowIndex != l_previousindex)
+                    BaseStreamProp l_streamprop = ((BaseStreamProp)((DataRowView)cell.OwningRow.DataBoundItem)[2]);
+                    if (cell.RowIndex != l_previousindex)
                     {
                         // Local webcams cannot be removed here; only streams whose type is not
                         // WebCam are offered.
@@ -867,7 +864,7 @@ namespace MonitoringCameras.Vue
                             }
                         }
                     }
-                    l_previousindex = row.RowIndex;
+                    l_previousindex = cell.RowIndex;
                 }
                 // The grid is rebuilt only after at least one removal, since the rows still point
                 // at the removed streams.
